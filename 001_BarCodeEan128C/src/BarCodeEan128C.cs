@@ -41,6 +41,49 @@ namespace BarCodeEan128C
     [ComImport]
     public class PicBoxClass : _PicBox, PicBox, __PicBox_Event
     {
+        [DispId(0x68030007)]
+        public virtual extern int PropBackColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set;
+        }
+        [DispId(0x68030006)]
+        public virtual extern int BackColorProp
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
+        [DispId(0x68030005)]
+        public virtual extern float PropScaleWidth
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set;
+        }
+        [DispId(0x68030004)]
+        public virtual extern float PropScaleHeight
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set;
+        }
+        [DispId(0x68030003)]
+        public virtual extern object PropStdPictureHorizontal
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.IDispatch)] get;
+        }
+        [DispId(0x68030002)]
+        public virtual extern object PropStdPictureWertical
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.IDispatch)] get;
+        }
+        [DispId(0x68030001)]
+        public virtual extern int ProphDCHorizontal
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
+        [DispId(0x68030000)]
+        public virtual extern int ProphDCWertical
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
         /// <summary>
         /// Each extern member is routed to the COM object by the runtime. The DispId values must
         /// match the component's, and these are not contiguous, for example 0x60030018 is followed
@@ -115,6 +158,49 @@ namespace BarCodeEan128C
     [ComImport]
     public interface _PicBox
     {
+        [DispId(0x68030007)]
+        int PropBackColor
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set;
+        }
+        [DispId(0x68030006)]
+        int BackColorProp
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
+        [DispId(0x68030005)]
+        float PropScaleWidth
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set;
+        }
+        [DispId(0x68030004)]
+        float PropScaleHeight
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [param: In] set;
+        }
+        [DispId(0x68030003)]
+        object PropStdPictureHorizontal
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.IDispatch)] get;
+        }
+        [DispId(0x68030002)]
+        object PropStdPictureWertical
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.IDispatch)] get;
+        }
+        [DispId(0x68030001)]
+        int ProphDCHorizontal
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
+        [DispId(0x68030000)]
+        int ProphDCWertical
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get;
+        }
         [DispId(0x60030008)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void PicBoxLine([In] double dblBeginX, [In] double dblBeginY, [In] double dblEndX, [In] double dblEndY);
@@ -176,6 +262,40 @@ namespace BarCodeEan128C
         [DispId(0x6003001d)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         bool PicBoxMakeBarCodeEan128CWertical([In, MarshalAs(UnmanagedType.IDispatch)] object opicBarCode, [MarshalAs(UnmanagedType.BStr), In] string strCodeString, [In] double dblBeginX, [In] double dblBeginY, [In] double dblHeight, [In] double dblWidth, [In] short intFontSize, [In, Out] ref bool blnFontBoold, [In] double dblWspSizeHeight, [In] double dblWspSizeWidth, [In] bool blnOrntHorizontal, [In] bool blnDescCodeBar);
+    }
+
+    /// <summary>
+    /// This is the component's outgoing event interface, a hidden dispatch-only interface. Its ID
+    /// is the one the event provider looks up; the component declares no events on it.
+    /// </summary>
+    [Guid("2D74815D-64B5-4ED4-B9B6-1025457AC419")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [TypeLibType((short) 4240)]
+    [ComImport]
+    public interface __PicBox
+    {
+    }
+
+    /// <summary>
+    /// This is the managed event interface for __PicBox; the event provider connects it to the
+    /// component's connection point.
+    /// </summary>
+    [ComEventInterface(typeof(__PicBox), typeof(__PicBox_EventProvider))]
+    [TypeLibType((short) 16)]
+    [ComVisible(false)]
+    public interface __PicBox_Event
+    {
+    }
+
+    /// <summary>
+    /// This is the coclass interface: it carries the default interface's ID, and `new PicBox()`
+    /// creates PicBoxClass.
+    /// </summary>
+    [Guid("68E13815-EBC6-4334-AE59-ACF87DD95C43")]
+    [CoClass(typeof(PicBoxClass))]
+    [ComImport]
+    public interface PicBox : _PicBox, __PicBox_Event
+    {
     }
 
     internal sealed partial class __PicBox_EventProvider : __PicBox_Event, IDisposable

@@ -35,7 +35,7 @@ namespace InstalatorReg
             string GetRejestrValueResult = "";
             RegistryKey key;
             // An empty machine name opens the local current-user hive.
-            RegistryKey baseReference = RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+            RegistryKey baseReference = Registry.CurrentUser;
             string path = "Software\\Ralnomex\\LatheCncScaner";
             key = baseReference.OpenSubKey(path);
        
@@ -63,7 +63,7 @@ namespace InstalatorReg
             RegistryKey key;
             try
             {
-                RegistryKey baseReference = RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+                RegistryKey baseReference = Registry.CurrentUser;
                 string path = "Software\\Ralnomex\\LatheCncScaner";
                 key = baseReference.CreateSubKey(path);
                 key.SetValue(strSubKey, strValueReg);

@@ -23,7 +23,7 @@ namespace InstalatorReg
             
             string appPath = Application.ExecutablePath;
             string startPath = Application.StartupPath;
-            int strPostion = appPath.LastIndexOf("\\");
+            int strPostion = appPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             appPath = appPath.Substring(0, strPostion) + "\\ErrLog.ini";
             FileSystemObject fso = new FileSystemObject();
             TextStream ff;

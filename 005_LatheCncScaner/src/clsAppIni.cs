@@ -59,7 +59,7 @@ namespace LatheCncScaner
             {
                 RegistryKey OurKey;
                 //Otwiera obiekt RegistryKey dla komputera
-                RegistryKey rk = RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+                RegistryKey rk = Registry.CurrentUser;
                 string strPath = "Software\\Ralnomex\\" + APP_NAME;
                 //Otwiera obiekt RegistryKey dla wskazanego podklucza
                 OurKey = rk.OpenSubKey(strPath);
@@ -93,7 +93,7 @@ namespace LatheCncScaner
             {
                 RegistryKey OurKey;
                 //Otwiera obiekt RegistryKey dla komputera
-                RegistryKey rk = RegistryKey.OpenRemoteBaseKey(RegistryHive.CurrentUser, "");
+                RegistryKey rk = Registry.CurrentUser;
                 string strPath = "Software\\Ralnomex\\" + APP_NAME;
                 //Otwiera obiekt RegistryKey dla wskazanego podklucza
                 OurKey = rk.CreateSubKey(strPath);

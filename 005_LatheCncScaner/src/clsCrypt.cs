@@ -154,6 +154,36 @@ namespace LatheCncScaner
              return strZwrot;
         } 
 
+       // Inverse of EcryptStringSimple: the form in which the installer's script files are kept.
+       public string DecryptStringSimple(string strString)
+        {
+             System.Text.StringBuilder sbZwrot = new System.Text.StringBuilder(strString.Length);
+             foreach (char c in strString)
+             {
+                sbZwrot.Append(Convert.ToChar(c + 1));
+             }
+             return sbZwrot.ToString();
+        }
+
+       // EcryptStringSimple for a long text, moving the caller's progress bar while it runs.
+       public string EcryptStringSimpleProgres(string strString, Form frmForm, ProgressBar prgBar)
+        {
+             System.Text.StringBuilder sbZwrot = new System.Text.StringBuilder(strString.Length);
+             prgBar.Minimum = 0;
+             prgBar.Maximum = strString.Length;
+             prgBar.Visible = true;
+             foreach (char c in strString)
+             {
+                sbZwrot.Append(Convert.ToChar(c - 1));
+                if (sbZwrot.Length % 1000 == 0)
+                {
+                    prgBar.Value = sbZwrot.Length;
+                    frmForm.Refresh();
+                }
+             }
+             return sbZwrot.ToString();
+        }
+
 
     }
 }

@@ -14,7 +14,7 @@ namespace LatheCncScaner
         {
             String strFileName = Application.ExecutablePath;
             String strFolderName = Application.StartupPath;
-            int i = strFileName.LastIndexOf("\\");
+            int i = strFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             // The log path is the executable's folder, found by cutting the path at its last
             // backslash, plus ErrLog.ini.
@@ -33,7 +33,7 @@ namespace LatheCncScaner
         {
             String strFileName = Application.ExecutablePath;
             String strFolderName = Application.StartupPath;
-            int i = strFileName.LastIndexOf("\\");
+            int i = strFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             strFileName = strFileName.Substring(0, i) + "\\ErrLogDiApp.ini";
 
@@ -54,7 +54,7 @@ namespace LatheCncScaner
             {
                 String strFileName = Application.ExecutablePath;
                 String strFolderName = Application.StartupPath;
-                int i = strFileName.LastIndexOf("\\");
+                int i = strFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
                 // The folder name is a two-digit year, month and day, so 7 March 2024 gives a
                 // folder named 240307.
@@ -93,7 +93,7 @@ namespace LatheCncScaner
 
                 String strFileName = Application.ExecutablePath;
                 String strFolderName = Application.StartupPath;
-                int i = strFileName.LastIndexOf("\\");
+                int i = strFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
                 // Right(...,2) keeps only the last two digits of the millisecond, so 123 ms
                 // becomes "23"; names made in the same second can collide and then append to one

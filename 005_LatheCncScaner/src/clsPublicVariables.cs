@@ -51,6 +51,9 @@ namespace LatheCncScaner
 
     public static System.Collections.Generic.List<string[]> glstServiceBarCode;
 
+    // Transaction type of a production order (OWOR).
+    public const int cintTransTypeProdOrd = 202;
+
     #endregion
 
 
@@ -111,5 +114,12 @@ namespace LatheCncScaner
 
       #endregion
 
+    }
+
+    // Seconds a message stays on frmMain's status bar (frmMain.ShowMessage).
+    static class AllMessage
+    {
+        public const int msgInfo = 3;
+        public const int msgError = 3;
     }
 }

@@ -1,0 +1,11 @@
+#!/usr/bin/env bash
+# Builds everything and runs all tests: starts Xvfb when no display is set and the SQL Server
+# stand-in (MariaDB behind a TDS server on 127.0.0.1:1433), then runs dotnet test under Mono.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+if [ -z "${DISPLAY:-}" ]; then
+    Xvfb :99 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 &
+    export DISPLAY=:99
+fi
+bash stubs/SqlServer/start.sh
+dotnet test LatheCncScaner.sln "$@"
