@@ -64,9 +64,9 @@ namespace InstalSQLScript
                 // An empty path makes Substring throw; the catch then returns the path unchanged,
                 // so an empty folder yields just the file name and resolves against the current
                 // directory.
-                if (strPathName.Substring(strPathName.Length - 1, 1) != @"\")
+                if (strPathName.Substring(strPathName.Length - 1, 1) != System.IO.Path.DirectorySeparatorChar.ToString())
                 {
-                    strResult = strPathName + @"\";
+                    strResult = strPathName + System.IO.Path.DirectorySeparatorChar;
                 }
             }
             catch (Exception oErr)
