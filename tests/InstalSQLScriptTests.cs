@@ -8,26 +8,10 @@ namespace Tests
 {
     public class InstalSQLScriptTests
     {
-        static Installer.frmMain OpenInstaller(string password)
-        {
-            var form = new Installer.frmMain();
-            form.Show();
-            Installer.clsPublicVariable.gstrApplicationPatch = Paths.Part("004_InstalSQLScript");
-            Ui.Get<TextBox>(form, "txtLogin").Text = "sa";
-            Ui.Get<TextBox>(form, "txtPassword").Text = password;
-            return form;
-        }
-
         [Fact]
         public void InstalCreatesTheDemoDatabase()
         {
-            using (var form = OpenInstaller("Demo123!"))
-            {
-                Assert.Empty(Ui.Run(() => Ui.Click(form, "btnConnect_Click")));
-                Assert.True(Ui.Get<Button>(form, "btnInstal").Visible);
-
-                Assert.Equal(new[] { "Instalacja zakończona sukcesem" }, Ui.Run(() => Ui.Click(form, "btnInstal_Click")));
-            }
+            Assert.Equal(new[] { "Instalacja zakończona sukcesem" }, Demo.InstallDataBase());
             var connection = new clsConnect().Connection;
             Assert.Equal(Paths.DemoDataBase, connection.Database);
             using (var command = connection.CreateCommand())
@@ -40,7 +24,7 @@ namespace Tests
         [Fact]
         public void BadLoginIsRefused()
         {
-            using (var form = OpenInstaller("wrong"))
+            using (var form = Demo.OpenInstaller("wrong"))
             {
                 var messages = Ui.Run(() => Ui.Click(form, "btnConnect_Click"));
                 Assert.Single(messages);

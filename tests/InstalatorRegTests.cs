@@ -12,9 +12,7 @@ namespace Tests
             using (var form = new frmInstalReg())
             {
                 form.Show();
-                var messages = Ui.Run(() => Ui.Click(form, "BtnInstalClick"));
-
-                Assert.Equal(new[] { "Instalacja zakończona sukcesem" }, messages);
+                Assert.Equal(new[] { "Instalacja zakończona sukcesem" }, Ui.Run(() => Ui.Click(form, "BtnInstalClick")));
                 Assert.False(Ui.Get<System.Windows.Forms.Button>(form, "btnInstal").Visible);
             }
             Assert.True(Directory.Exists("C:/Program Files/Ralnomex/BarCodeGen"));
