@@ -91,7 +91,7 @@ namespace LatheCncScaner
             this.lblProgNum.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.lblProgNum.Location = new System.Drawing.Point(317, 12);
             this.lblProgNum.Name = "lblProgNum";
-            this.lblProgNum.Size = new System.Drawing.Size(40, 12);
+            this.lblProgNum.Size = new System.Drawing.Size(40, 15);
             this.lblProgNum.TabIndex = 65;
             // 
             // label2

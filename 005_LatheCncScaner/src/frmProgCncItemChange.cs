@@ -149,7 +149,7 @@ namespace LatheCncScaner
                     {
                         if (dtRow[i] is DateTime)
                         {
-                            arr[i + intShift] = ((DateTime)dtRow[i]).ToString("yyyy-MM-dd HH:mm:ss");
+                            arr[i + intShift] = ((DateTime)dtRow[i]).ToString("yyyy-MM-dd HH:mm");
                         }
                         else
                         {

@@ -1,0 +1,69 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using LatheCncScaner;
+using Xunit;
+
+namespace Tests
+{
+    public class ConnectionHistoryTests
+    {
+        [Fact]
+        public void ConnectionDialogWritesTheIniTheNextStartReads()
+        {
+            string strFolder = Path.GetDirectoryName(Application.ExecutablePath);
+            new clsPublicVariables().SetParamPatchFileCoonect(strFolder);
+            new clsPulicParam().FileParamName = "LatheCncScaner.ini";
+            using (var form = new frmParam())
+            {
+                form.Show();
+                Ui.Get<TextBox>(form, "txtServerName").Text = Demo.Server;
+                Ui.Get<TextBox>(form, "txtDataBaseName").Text = Paths.DemoDataBase;
+                Ui.Get<TextBox>(form, "txtUserName").Text = Demo.User;
+                Ui.Get<TextBox>(form, "txtPassword").Text = "wrong";
+                Assert.Contains("Login failed", Ui.Run(() => Ui.Click(form, "btnTestConn_Click")).Single());
+
+                Ui.Get<TextBox>(form, "txtPassword").Text = Demo.Password;
+                Assert.Equal(new[] { "Połączenie z bazą danych zostało nawiązane !!!" }, Ui.Run(() => Ui.Click(form, "btnTestConn_Click")));
+                Assert.Single(Ui.Run(() => Ui.Click(form, "btnSave_Click")));
+
+                Ui.Get<TextBox>(form, "txtUserName").Text = "";
+                Assert.StartsWith("Brak parametrów", Ui.Run(() => Ui.Click(form, "btnSave_Click")).Single());
+            }
+            var param = new clsPulicParam();
+            param.GetParamFromFile(strFolder, param.FileParamName);
+            Assert.Equal(new[] { Demo.Server, Paths.DemoDataBase, Demo.User, Demo.Password },
+                new[] { param.ServerName, param.DataBaseName, param.UserName, param.Password });
+            Assert.True(new clsConnect().ConnectToDataBase(param.ServerName, param.DataBaseName, param.UserName, param.Password));
+        }
+
+        [Fact]
+        public void HistoryListsTheReplacedVersionAndOpensIt()
+        {
+            Demo.Connect();
+            int intProgNum = -1;
+            string strErr = "";
+            var save = new clsProgCncRead(null);
+            Assert.True(save.SaveProgram("A", "KL030110012000020003", -1, 1, "O100\r\nG0 X1", "Historia", "", "N", "Y", "", 1, "T", 1, ref intProgNum, ref strErr), strErr);
+            Assert.True(save.SaveProgram("U", "KL030110012000020003", intProgNum, 1, "O100\r\nG0 X2", "Historia", "", "N", "Y", "", 1, "T", 1, ref intProgNum, ref strErr));
+
+            using (var father = new frmProgCncItem())
+            using (var form = new frmProgCncItemChange())
+            {
+                form.SetStartFormItem("KL030110012000020003", intProgNum);
+                form.SetObjectFatherForm(father);
+                form.Show();
+                var list = Ui.Get<ListView>(form, "lstProgChange");
+                Assert.Single(list.Items);
+                list.Items[0].Selected = true;
+                string strShown = null;
+                Ui.Run(() => Ui.Click(form, "mnuShowProg_Click"), shown =>
+                {
+                    strShown = Ui.Get<TextBox>(shown, "txtProgCnc").Text;
+                    shown.Close();
+                });
+                Assert.Equal("O100\r\nG0 X1", strShown);
+            }
+        }
+    }
+}
