@@ -223,7 +223,7 @@ namespace LatheCncScaner
 			int intEnd;
 			try
 			{
-			   intEnd = strFilePath.LastIndexOf("\\");
+			   intEnd = strFilePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 			   strFilePath = strFilePath.Substring(0, intEnd) + "\\" + strFileName;
 	      
 			   // Create an instance of the FileSystemObject.
