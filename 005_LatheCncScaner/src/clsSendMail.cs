@@ -360,8 +360,8 @@ namespace LatheCncScaner
                             for (int i = 0; i < _atachment.Count; i++)
                             {
                                 mstrAtachFile = _atachment[i].ToString();
-                                string substr = mstrAtachFile.Substring(mstrAtachFile.LastIndexOf("\\") + 1, mstrAtachFile.Length - mstrAtachFile.LastIndexOf("\\") - 5);
-                                string sub_file = mstrAtachFile.Substring(mstrAtachFile.LastIndexOf("\\") + 1, mstrAtachFile.Length - mstrAtachFile.LastIndexOf("\\") - 1);
+                                string substr = mstrAtachFile.Substring(mstrAtachFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, mstrAtachFile.Length - mstrAtachFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 5);
+                                string sub_file = mstrAtachFile.Substring(mstrAtachFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, mstrAtachFile.Length - mstrAtachFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
                                 string ext = mstrAtachFile.Substring(mstrAtachFile.LastIndexOf(".") + 1, mstrAtachFile.Length - mstrAtachFile.LastIndexOf(".") - 1);
                                 switch (ext)
                                 {

@@ -875,7 +875,7 @@ namespace LatheCncScaner
         private bool SendMailInLic(string strKeyFileName)
         {
             string strAppPath = Application.ExecutablePath;
-            int intPos = strAppPath.LastIndexOf("\\");
+            int intPos = strAppPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
             strAppPath = strAppPath.Substring(0, intPos);
 
             bool bolRETURN = true;
@@ -900,7 +900,7 @@ namespace LatheCncScaner
             // attachment.
             if (cFile.FileExist(strAppPath, strKeyFileName))
             {
-                cSendMail.AddAtachment(strAppPath + "\\" + strKeyFileName);
+                cSendMail.AddAtachment(strAppPath + System.IO.Path.DirectorySeparatorChar + strKeyFileName);
             }
             else
             {
@@ -942,14 +942,14 @@ namespace LatheCncScaner
                 string strCPLTN = "Nip:" + strCompanyLicTradNum;
                 string strCPEM = "E-mail:" + strCompanyEmail;
                 string strCPPN = "Telefon:" + strCompanyPhone;
-                // strHostName is still empty at this call. The host name used below is read back
-                // from the result, and every address in it is listed in the file.
+                // strHostName is still empty at this call, so every local address is listed in the
+                // file; the host name is asked for by itself (under Mono the entry for "" has none).
                 System.Net.IPHostEntry IPHA = System.Net.Dns.GetHostEntry(strHostName);
-                strHostName = IPHA.HostName;
+                strHostName = System.Net.Dns.GetHostName();
 
                 string strAppPath = Application.ExecutablePath;
                 string strPathNow = Application.StartupPath;
-                int intPos = strAppPath.LastIndexOf("\\");
+                int intPos = strAppPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 // One file per host name. Opening ForWriting with create set replaces any earlier
                 // file with the same name.
                 strKeyFileName = "LicKey_" + strHostName + ".txt";

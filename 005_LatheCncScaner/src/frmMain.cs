@@ -658,7 +658,7 @@ namespace LatheCncScaner
                         String strIP = "";
                         System.Net.IPHostEntry hostInfo;
                         hostInfo = System.Net.Dns.GetHostEntry(hostName);
-                        hostName = hostInfo.HostName;
+                        hostName = System.Net.Dns.GetHostName();
                         strMessage += "Komputer:" + hostName + "\r\n";
                         for (int i = 0; i < hostInfo.AddressList.Length; i++)
                         {
