@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds everything and runs all tests: starts Xvfb when no display is set and the SQL Server
-# stand-in (MariaDB behind a TDS server on 127.0.0.1:1433), then runs dotnet test under Mono.
+# stand-in (MariaDB behind a TDS server on 127.0.0.1:1433) and the SMTP stand-in (127.0.0.1:2525,
+# mail kept in stubs/Smtp/mail), then runs dotnet test under Mono.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 if [ -z "${DISPLAY:-}" ]; then
@@ -8,4 +9,5 @@ if [ -z "${DISPLAY:-}" ]; then
     export DISPLAY=:99
 fi
 bash stubs/SqlServer/start.sh
+bash stubs/Smtp/start.sh
 dotnet test LatheCncScaner.sln "$@"
