@@ -712,7 +712,8 @@ namespace LatheCncScaner
                 //* Czytanie z portu
                 intIleInput = mSerialPort.SerialPort.BytesToRead;
                 bytBufferInput = new byte[intIleInput];
-                mSerialPort.SerialPort.Read(bytBufferInput, 0, intIleInput);
+                // Mono's Read waits for a byte even when asked for none, so an empty buffer is not read.
+                if (intIleInput > 0) mSerialPort.SerialPort.Read(bytBufferInput, 0, intIleInput);
                 // The raw bytes are logged before translation, so the log keeps exactly what came
                 // off the port.
                 cErr.SaveBytyLog(bytBufferInput, "Take_Read");
@@ -777,7 +778,7 @@ namespace LatheCncScaner
             strActive = cSQL.TBoolToString(chkActive.Checked);
 
             //** poprawna zmiana przejscia do nastepnej lini                    
-            strProgInp = strProgInp.Replace("\r", "\r\n");
+            strProgInp = strProgInp.Replace("\r\n", "\r").Replace("\r", "\r\n");
             // A trailing CR LF is appended so the last line of the program ends with a line break;
             // without it the last line is not passed on to the save.
             strProgInp = strProgInp + "\r\n";   // dodanie blankowej lini na końcu - bez dodania entera, nie zostanie przekazane do zapisu
