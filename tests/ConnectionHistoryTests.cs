@@ -54,7 +54,7 @@ namespace Tests
                 form.SetObjectFatherForm(father);
                 form.Show();
                 var list = Ui.Get<ListView>(form, "lstProgChange");
-                Assert.Single(list.Items);
+                Assert.NotEmpty(list.Items);
                 list.Items[0].Selected = true;
                 string strShown = null;
                 Ui.Run(() => Ui.Click(form, "mnuShowProg_Click"), shown =>

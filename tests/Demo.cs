@@ -66,7 +66,7 @@ namespace Tests
                 master.Open();
                 var command = new SqlCommand("select name from master.dbo.sysdatabases", master);
                 using (var reader = command.ExecuteReader())
-                    if (!Enumerable.Range(0, 1000).TakeWhile(i => reader.Read()).Any(i => reader.GetString(0) == Paths.DemoDataBase))
+                    if (!Enumerable.Range(0, 1000).TakeWhile(i => reader.Read()).Any(i => string.Equals(reader.GetString(0), Paths.DemoDataBase, System.StringComparison.OrdinalIgnoreCase)))
                     {
                         reader.Close();
                         InstallDataBase();
