@@ -529,6 +529,10 @@ namespace LatheCncScaner
 					{
                 		ShowMessage("Zeskanowano kod: "+strMessageShow,false,2);
 					}
+					if (blnLogOut)
+					{
+						LogOutSystem();
+					}
                 }
             }
             else

@@ -347,6 +347,20 @@ namespace LatheCncScaner
             btnSendProg.UseVisualStyleBackColor = false;
             btnSendProg.Click += new EventHandler(btnSendProg_Click);
             // 
+            // btnAkceptAddProd
+            // 
+            btnAkceptAddProd = new Button();
+            frmDataScanProgram.Controls.Add(btnAkceptAddProd);
+            btnAkceptAddProd.BackColor = Color.FromArgb(190, 185, 205);
+            btnAkceptAddProd.Font = new Font("Tahoma", 12F, FontStyle.Bold, GraphicsUnit.Point, 238);
+            btnAkceptAddProd.Location = new Point(624, 218);
+            btnAkceptAddProd.Name = "btnAkceptAddProd";
+            btnAkceptAddProd.Size = new Size(282, 38);
+            btnAkceptAddProd.TabStop = false;
+            btnAkceptAddProd.Text = "Ilości z produkcji";
+            btnAkceptAddProd.UseVisualStyleBackColor = false;
+            btnAkceptAddProd.Click += new EventHandler(btnAkceptAddProd_Click);
+            // 
             // txtProgCnc
             // 
             txtProgCnc.Location = new Point(6, 55);
@@ -663,6 +677,7 @@ namespace LatheCncScaner
         private TextBox txtScanBarCode;
         private Button btnHideScan;
         private Button btnScanDemo;
+        private Button btnAkceptAddProd;
         #endregion
         #region"mew variable"
         private clsPublicSQL cSQL;
@@ -1433,11 +1448,24 @@ namespace LatheCncScaner
 
             return blnRes;
         }
+        /// <summary>
+        /// The keypad takes the good, then the nonconforming quantity into QuantityTrue and
+        /// QuantityFalse (Exit keeps the value), then the question asks to accept them.
+        /// </summary>
         private void btnAkceptAddProd_Click(object sender, EventArgs e)
         {
+            frmQuantity frmQuantityTrue = new frmQuantity();
+            frmQuantityTrue.StartParamForm(QuantityTrue, "Number", "QtyTrue", Operation);
+            frmQuantityTrue.SetParamFatherForm(this);
+            frmQuantityTrue.ShowDialog();
+            frmQuantity frmQuantityFalse = new frmQuantity();
+            frmQuantityFalse.StartParamForm(QuantityFalse, "Number", "QtyFalse", Operation);
+            frmQuantityFalse.SetParamFatherForm(this);
+            frmQuantityFalse.ShowDialog();
             frmQuestion frmQuestion = new frmQuestion();
             frmQuestion.SetMessageShowParam("Czy napewno chcesz przyjąć podane ilości z produkcji ?", Color.Black, Name);
             frmQuestion.ShowDialog();
+            txtScanBarCode.Select();
         }
         /// <summary>
         /// Clears the scan display and sets mintDocEntryProd back to -1, the same value it starts
