@@ -609,7 +609,7 @@ namespace LatheCncScaner
             }
             //Combo z plikami dzwiekowymi
             clsFile oFile = new clsFile();
-            string strAllDirectory = clsPublicVariables.gstrAppPatch + "\\Sound";
+            string strAllDirectory = clsPublicVariables.gstrAppPatch + System.IO.Path.DirectorySeparatorChar + "Sound";
             List<string[]> lstFile = new List<string[]>();
             List<string> lstFileOnly = new List<string>();
             if (oFile.GetFileNameListFilter(strAllDirectory, "wav", ref lstFile))
