@@ -276,10 +276,9 @@ namespace LatheCncScaner
                 strProgNote = txtNote.Text;
                 strProgDef = cSQL.TBoolToString(chkProgDef.Checked);
                 strActive = cSQL.TBoolToString(chkActive.Checked);
-                // Each bare "\r" becomes "\r\n" and one "\r\n" is appended to the end. For
-                // example, "G0\rM30" is stored as "G0\r\n\nM30\r\n" when the box text already uses
-                // "\r\n".
-                strProgText = strProgText.Replace("\r", "\r\n");
+                // Each line break ("\r\n", "\r" or "\n") becomes "\r\n" and one "\r\n" is appended to
+                // the end. For example, "G0\r\nM30" is stored as "G0\r\nM30\r\n".
+                strProgText = strProgText.Replace("\r\n", "\n").Replace('\r', '\n').Replace("\n", "\r\n");
                 strProgText = strProgText + "\r\n";
                 strOperation = "A";
                 // Add sends operation "A" with program number -1. Edit sends "U" with the current
