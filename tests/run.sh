@@ -5,7 +5,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 if [ -z "${DISPLAY:-}" ]; then
-    Xvfb :99 -screen 0 1280x1024x24 >/tmp/xvfb.log 2>&1 &
+    Xvfb :99 -screen 0 1280x1024x24 -noreset >/tmp/xvfb.log 2>&1 &
     export DISPLAY=:99
 fi
 bash stubs/SqlServer/start.sh
