@@ -44,25 +44,34 @@ namespace Tests
             int intProgNum = -1;
             string strErr = "";
             var save = new clsProgCncRead(null);
-            Assert.True(save.SaveProgram("A", "KL030110012000020003", -1, 1, "O100\r\nG0 X1", "Historia", "", "N", "Y", "", 1, "T", 1, ref intProgNum, ref strErr), strErr);
-            Assert.True(save.SaveProgram("U", "KL030110012000020003", intProgNum, 1, "O100\r\nG0 X2", "Historia", "", "N", "Y", "", 1, "T", 1, ref intProgNum, ref strErr));
-
-            using (var father = new frmProgCncItem())
-            using (var form = new frmProgCncItemChange())
+            try
             {
-                form.SetStartFormItem("KL030110012000020003", intProgNum);
-                form.SetObjectFatherForm(father);
-                form.Show();
-                var list = Ui.Get<ListView>(form, "lstProgChange");
-                Assert.NotEmpty(list.Items);
-                list.Items[0].Selected = true;
-                string strShown = null;
-                Ui.Run(() => Ui.Click(form, "mnuShowProg_Click"), shown =>
+                Assert.True(save.SaveProgram("A", "FP020045025020041102", -1, 1, "O100\r\nG0 X1", "Historia", "", "N", "Y", "", 1, "T", 1, ref intProgNum, ref strErr), strErr);
+                Assert.True(save.SaveProgram("U", "FP020045025020041102", intProgNum, 1, "O100\r\nG0 X2", "Historia", "", "N", "Y", "", 1, "T", 1, ref intProgNum, ref strErr));
+
+                using (var father = new frmProgCncItem())
+                using (var form = new frmProgCncItemChange())
                 {
-                    strShown = Ui.Get<TextBox>(shown, "txtProgCnc").Text;
-                    shown.Close();
-                });
-                Assert.Equal("O100\r\nG0 X1", strShown);
+                    form.SetStartFormItem("FP020045025020041102", intProgNum);
+                    form.SetObjectFatherForm(father);
+                    form.Show();
+                    var list = Ui.Get<ListView>(form, "lstProgChange");
+                    Assert.Single(list.Items);
+                    list.Items[0].Selected = true;
+                    string strShown = null;
+                    Ui.Run(() => Ui.Click(form, "mnuShowProg_Click"), shown =>
+                    {
+                        strShown = Ui.Get<TextBox>(shown, "txtProgCnc").Text;
+                        shown.Close();
+                    });
+                    Assert.Equal("O100\r\nG0 X1", strShown);
+                }
+            }
+            finally
+            {
+                var command = new System.Data.SqlClient.SqlCommand("delete from jop_adn_item_cnc_prog where ItemCode = @ItemCode; delete from jop_adn_item_cnc_prog_change where ItemCode = @ItemCode", new clsConnect().Connection);
+                command.Parameters.AddWithValue("@ItemCode", "FP020045025020041102");
+                command.ExecuteNonQuery();
             }
         }
     }

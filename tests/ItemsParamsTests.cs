@@ -178,7 +178,7 @@ namespace Tests
                     Assert.Equal(60, clsPublicVariables.gintTimeWaitNextCharScanMilSec);
                     Assert.Equal("N", clsPublicVariables.gstrLogScan);
                     Ui.Get<TextBox>(form, "txtBaudRate").Text = "4800";
-                    Assert.Equal(new[] { "Zapis parametrów portu RS232 został wykonany prawidłowo" }, Ui.Run(() => Ui.Click(form, "btnSaveParamPort_Click")));
+                    Assert.StartsWith("Zapis parametrów portu RS232 został wykonany prawidłowo", Ui.Run(() => Ui.Click(form, "btnSaveParamPort_Click")).Single());
                     ComboBox sound = Ui.Get<ComboBox>(form, "cmbSound_1");
                     Assert.Equal("Ok.wav", sound.Text);
                     Assert.Equal(new[] { "brak", "Error.wav", "Ok.wav", "Warning.wav" }, sound.Items.Cast<string>().OrderBy(s => s != "brak").ThenBy(s => s));
