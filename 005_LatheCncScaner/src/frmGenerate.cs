@@ -608,7 +608,7 @@ namespace LatheCncScaner
                 if (cFile.FileExistWithPatch(strStorePatchHorizontal))
                 { 
                     // Ustawiamy obraz tylko do odczytu
-                    oPicShowBarCodeHor.Load(strStorePatchHorizontal);
+                    oPicShowBarCodeHor.Load(strStorePatchHorizontal.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     // Zapamietuje obiekt w PictureBox
                     oPicShowBarCodeHor.Tag = strStorePatchHorizontal.ToString();
                 }
@@ -620,7 +620,7 @@ namespace LatheCncScaner
         private void pqr(Object o, PrintPageEventArgs e)
         {
             // Grafika w czasie rzeczywistym
-            using (Image img = Image.FromFile(picShowBarCode.Tag.ToString()))
+            using (Image img = Image.FromFile(picShowBarCode.Tag.ToString().Replace('\\', System.IO.Path.DirectorySeparatorChar)))
             {
                 // Draws at a fixed offset of 100 by 100 page units, at the image's own size, with
                 // no scaling to the page.

@@ -207,7 +207,7 @@ namespace LatheCncScaner
         /// </summary>
         private void pqr(object o, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            System.Drawing.Image myImage = System.Drawing.Image.FromFile(picShowBarCode.Tag.ToString());
+            System.Drawing.Image myImage = System.Drawing.Image.FromFile(picShowBarCode.Tag.ToString().Replace('\\', System.IO.Path.DirectorySeparatorChar));
             System.Drawing.Point imgpoint = new System.Drawing.Point(100, 100); //x,y
             e.Graphics.DrawImage(myImage, imgpoint);
         }
@@ -575,7 +575,7 @@ namespace LatheCncScaner
                 {
                     // The Tag is written only after a successful load; the print button relies on
                     // it.
-                    oPicShowBarCodeHor.Load(strFilePath);
+                    oPicShowBarCodeHor.Load(strFilePath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     oPicShowBarCodeHor.Tag = strFilePath.ToString();
                 }
             }

@@ -1203,7 +1203,7 @@ namespace LatheCncScaner
                  {
                      if (oClsFile.FileExistWithPatch(strFileForDelete))
                      {
-                         oPicShowBarCodeHor.Load(strFileForDelete);
+                         oPicShowBarCodeHor.Load(strFileForDelete.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                          oPicShowBarCodeHor.Tag = strFileForDelete.ToString();
                      }
                     
