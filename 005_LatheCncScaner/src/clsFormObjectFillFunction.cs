@@ -85,7 +85,7 @@ namespace LatheCncScaner
         /// headers and just rereads type codes to format the new rows.
         /// </summary>
         public void FillListView(ListView oListView,
-            string strSQL, bool blnFirstColumnLP, int intWidthFirstColumnLp)
+            string strSQL, bool blnFirstColumnLP, int intWidthFirstColumnLp, params SqlParameter[] aParameters)
         {
 
             try
@@ -98,6 +98,7 @@ namespace LatheCncScaner
                 DataTable dt = new DataTable();
 
                 cmd = new SqlCommand(strSQL, oConect.Connection);
+                cmd.Parameters.AddRange(aParameters);
                 da = new SqlDataAdapter(cmd);
                 da.Fill(dt);
 

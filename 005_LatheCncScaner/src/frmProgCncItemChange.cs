@@ -2,7 +2,6 @@
 // frmProgCncItemDetal, menu "Historia zmian"): it lists the recorded versions of one program from
 // jop_adn_item_cnc_prog_change and opens the chosen one in frmProgCncItemChangeProg.
 using System;
-using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
@@ -13,11 +12,9 @@ namespace LatheCncScaner
     /// </summary>
     public partial class frmProgCncItemChange : Form
     {
-        private const string FORM_NAME = "frmProgCncItemChange";
         private clsError cErr;
         private clsItem cItem;
         private clsFormObjectFillFunction cFormFunc;
-        private clsConnect oConect;
         private string mstrItemCode;
         private int mintProgNum;
         /// <summary>
@@ -50,7 +47,6 @@ namespace LatheCncScaner
             cErr = new clsError();
             cItem = new clsItem();
             cFormFunc = new clsFormObjectFillFunction();
-            oConect = new clsConnect();
             string strItemName = "";
 
             lblItemCodeDat.Text = mstrItemCode;
@@ -77,92 +73,18 @@ namespace LatheCncScaner
         {
             lstProgChange.Clear();
             // Each row is the version that was replaced: ProgDate is when that version was
-            // saved, ChangeDate when it was replaced.
-            string strSQL = "select ChangeDate as [Data zmiany;ChangeDate:115:0::], " +
-                            "ProgDate as [Data programu;ProgDate:115:0::], " +
+            // saved, ChangeDate when it was replaced (with the time, as one day can hold several).
+            string strSQL = "select Convert(nvarchar(16), ChangeDate, 120) as [Data zmiany;ChangeDate:115:0::], " +
+                            "Convert(nvarchar(16), ProgDate, 120) as [Data programu;ProgDate:115:0::], " +
                             "ProgDesc as [Opis programu;ProgDesc:140:0::], " +
                             "ProgNote as [Uwagi;ProgNote:140:0::], " +
                             "RecId as [Nr zmiany;RecId:0:0:K:] " +
                             "from jop_adn_item_cnc_prog_change(nolock) " +
                             "where ItemCode = @ItemCode and ProgNum = @ProgNum " +
                             "order by RecId desc";
-            SqlCommand oCommand = new SqlCommand(strSQL, oConect.Connection);
-            oCommand.Parameters.AddWithValue("@ItemCode", (object)mstrItemCode ?? DBNull.Value);
-            oCommand.Parameters.AddWithValue("@ProgNum", mintProgNum);
-            FillListViewCommand(lstProgChange, oCommand, true, 40);
+            cFormFunc.FillListView(lstProgChange, strSQL, true, 40,
+                new SqlParameter("@ItemCode", (object)mstrItemCode ?? DBNull.Value), new SqlParameter("@ProgNum", mintProgNum));
             cFormFunc.SetWidthFirstColumn(lstProgChange, Convert.ToInt32(lstProgChange.Font.Size));
-        }
-
-        /// <summary>
-        /// clsFormObjectFillFunction.FillListView for a command with parameters: the same column
-        /// captions "Header;Key:Width:Align:Type" (type "K" hides the column), the same "Lp."
-        /// first column. A date is shown with its time, since one day can hold several changes.
-        /// </summary>
-        private void FillListViewCommand(ListView oListView, SqlCommand oCommand, bool blnFirstColumnLP, int intWidthFirstColumnLp)
-        {
-            try
-            {
-                DataTable dt = new DataTable();
-                SqlDataAdapter da = new SqlDataAdapter(oCommand);
-                da.Fill(dt);
-
-                ColumnHeader ch;
-                if (blnFirstColumnLP == true)
-                {
-                    ch = new ColumnHeader();
-                    ch.Text = "Lp.";
-                    ch.Width = intWidthFirstColumnLp;
-                    ch.Tag = "key";
-                    oListView.Columns.Add(ch);
-                }
-                foreach (DataColumn dcColums in dt.Columns)
-                {
-                    ch = new ColumnHeader();
-                    string[] strArray = dcColums.Caption.Split(':');
-                    ch.Text = strArray[0].Split(';')[0];
-                    if (strArray.Length > 1)
-                    {
-                        ch.Width = Convert.ToInt32(strArray[1]);
-                    }
-                    if (strArray.Length > 2)
-                    {
-                        ch.TextAlign = (HorizontalAlignment)Convert.ToInt32(strArray[2]);
-                    }
-                    if (strArray.Length > 3 && strArray[3] == "K")
-                    {
-                        ch.Width = 0;
-                    }
-                    oListView.Columns.Add(ch);
-                }
-
-                int intNumPositionLp = 0;
-                int intShift = blnFirstColumnLP ? 1 : 0;
-                foreach (DataRow dtRow in dt.Rows)
-                {
-                    intNumPositionLp++;
-                    string[] arr = new string[oListView.Columns.Count];
-                    if (blnFirstColumnLP == true)
-                    {
-                        arr[0] = intNumPositionLp.ToString();
-                    }
-                    for (int i = 0; i < dt.Columns.Count; i++)
-                    {
-                        if (dtRow[i] is DateTime)
-                        {
-                            arr[i + intShift] = ((DateTime)dtRow[i]).ToString("yyyy-MM-dd HH:mm");
-                        }
-                        else
-                        {
-                            arr[i + intShift] = dtRow[i].ToString();
-                        }
-                    }
-                    oListView.Items.Add(new ListViewItem(arr));
-                }
-            }
-            catch (Exception err)
-            {
-                cErr.SaveErrLog(err.Message + ":FillListViewCommand:" + FORM_NAME);
-            }
         }
 
         private void mnuShowProg_Click(object sender, EventArgs e)
