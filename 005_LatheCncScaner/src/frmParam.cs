@@ -92,15 +92,15 @@ namespace LatheCncScaner
         {
             if (CheckParam())
             {
-                // One "Key:value" line per parameter, each value encoded with DecryptString, which
-                // GetParamFromFile decodes with EcryptString at the next start.
+                // One "Key:value" line per parameter, each value encoded so that GetParamFromFile
+                // reads it back at the next start.
                 List<string> lstListParam = new List<string>();
-                lstListParam.Add("Server:" + cCrypt.DecryptString(txtServerName.Text.Trim()));
-                lstListParam.Add("DataBase:" + cCrypt.DecryptString(txtDataBaseName.Text.Trim()));
-                lstListParam.Add("UserDB:" + cCrypt.DecryptString(txtUserName.Text.Trim()));
-                lstListParam.Add("PassDB:" + cCrypt.DecryptString(txtPassword.Text));
-                lstListParam.Add("UserSAP:" + cCrypt.DecryptString(txtUserSAP.Text.Trim()));
-                lstListParam.Add("PassSAP:" + cCrypt.DecryptString(txtPassSAP.Text));
+                lstListParam.Add("Server:" + EncodeParam(txtServerName.Text.Trim()));
+                lstListParam.Add("DataBase:" + EncodeParam(txtDataBaseName.Text.Trim()));
+                lstListParam.Add("UserDB:" + EncodeParam(txtUserName.Text.Trim()));
+                lstListParam.Add("PassDB:" + EncodeParam(txtPassword.Text));
+                lstListParam.Add("UserSAP:" + EncodeParam(txtUserSAP.Text.Trim()));
+                lstListParam.Add("PassSAP:" + EncodeParam(txtPassSAP.Text));
                 if (cFile.SavaParamApp(cPublicParam.FileParamName, ref lstListParam))
                 {
                     MessageBox.Show(this, "Parametry połączenia zostały zapisane - zostaną użyte po ponownym uruchomieniu aplikacji", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -135,7 +135,23 @@ namespace LatheCncScaner
         }
 
         /// <summary>
-        /// 4.2 Sprawdzenie czy podano parametry konieczne do połączenia (serwer, baza, użytkownik)
+        /// 4.2 Kodowanie wartości: DecryptString does not always give a text that EcryptString
+        /// (the reader of the file) decodes back, so it is encoded again until it does.
+        /// </summary>
+        private string EncodeParam(string strValue)
+        {
+            string strEncoded;
+            string strKey = "";
+            do
+            {
+                strEncoded = cCrypt.DecryptString(strValue);
+            }
+            while (cCrypt.EcryptString(strEncoded, ref strKey) != strValue);
+            return strEncoded;
+        }
+
+        /// <summary>
+        /// 4.3 Sprawdzenie czy podano parametry konieczne do połączenia (serwer, baza, użytkownik)
         /// </summary>
         private bool CheckParam()
         {
