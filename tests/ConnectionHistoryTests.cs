@@ -69,9 +69,8 @@ namespace Tests
             }
             finally
             {
-                var command = new System.Data.SqlClient.SqlCommand("delete from jop_adn_item_cnc_prog where ItemCode = @ItemCode; delete from jop_adn_item_cnc_prog_change where ItemCode = @ItemCode", new clsConnect().Connection);
-                command.Parameters.AddWithValue("@ItemCode", "FP020045025020041102");
-                command.ExecuteNonQuery();
+                Demo.Sql("delete from jop_adn_item_cnc_prog where ItemCode = @ItemCode; delete from jop_adn_item_cnc_prog_change where ItemCode = @ItemCode",
+                    new System.Data.SqlClient.SqlParameter("@ItemCode", "FP020045025020041102"));
             }
         }
     }

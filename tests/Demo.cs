@@ -78,6 +78,19 @@ namespace Tests
             variables.SetParamPatchAplication(System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'));
         }
 
+        /// <summary>Runs one statement on the demo database (a check or a test's own data) and
+        /// returns its first value.</summary>
+        public static object Sql(string strSql, params SqlParameter[] aParameters)
+        {
+            using (var connection = new SqlConnection("server=" + Server + ";DATABASE=" + Paths.DemoDataBase + ";UID=" + User + ";PWD=" + Password))
+            {
+                connection.Open();
+                var command = new SqlCommand(strSql, connection);
+                command.Parameters.AddRange(aParameters);
+                return command.ExecuteScalar();
+            }
+        }
+
         /// <summary>What frmLogUser sets when a user logs in.</summary>
         public static void Login(int intUserSign, string strUserName)
         {

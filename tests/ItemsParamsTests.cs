@@ -322,14 +322,7 @@ namespace Tests
 
         private static void Sql(string strSql)
         {
-            using (var connection = new SqlConnection("server=" + Demo.Server + ";DATABASE=" + Paths.DemoDataBase + ";UID=" + Demo.User + ";PWD=" + Demo.Password))
-            {
-                connection.Open();
-                var command = new SqlCommand(strSql, connection);
-                command.Parameters.AddWithValue("@ItemCode", NewItem);
-                command.Parameters.AddWithValue("@ProgDesc", NewDesc);
-                command.ExecuteNonQuery();
-            }
+            Demo.Sql(strSql, new SqlParameter("@ItemCode", NewItem), new SqlParameter("@ProgDesc", NewDesc));
         }
     }
 }

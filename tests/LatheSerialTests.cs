@@ -187,11 +187,7 @@ namespace Tests
 
         static object Sql(string strSql)
         {
-            using (var command = new SqlCommand(strSql, new clsConnect().Connection))
-            {
-                command.Parameters.AddWithValue("@ItemCode", ItemCode);
-                return command.ExecuteScalar();
-            }
+            return Demo.Sql(strSql, new SqlParameter("@ItemCode", ItemCode));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
@@ -194,13 +193,7 @@ namespace Tests
         /// <summary>Changes the demo user 98, kept only for the one scan that needs it.</summary>
         static void Users(string strSQL)
         {
-            using (var connection = new SqlConnection("server=" + Demo.Server + ";DATABASE=" + Paths.DemoDataBase + ";UID=" + Demo.User + ";PWD=" + Demo.Password))
-            {
-                connection.Open();
-                var command = new SqlCommand(strSQL, connection);
-                command.Parameters.AddWithValue("@UserSign", 98);
-                command.ExecuteNonQuery();
-            }
+            Demo.Sql(strSQL, new SqlParameter("@UserSign", 98));
         }
 
         /// <summary>frmProgCncWrite opened from the menu of the main window, with the manager logged in.</summary>
@@ -214,11 +207,6 @@ namespace Tests
 
         static frmMain Start()
         {
-            string strSound = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sound");
-            Directory.CreateDirectory(strSound);
-            foreach (string strFile in new[] { "Ok.wav", "Warning.wav", "Error.wav" })
-                if (!File.Exists(Path.Combine(strSound, strFile)))
-                    File.WriteAllBytes(Path.Combine(strSound, strFile), Wave());
             clsPublicVariables.gblnLogUser = false;
             clsPublicVariables.gintUserSign = 0;
 
@@ -232,18 +220,6 @@ namespace Tests
             Ui.Call(main, "DeleteBitmapOld");
             main.FormLogUserOpen("Prosze sie zalogować w aplikacji");
             return main;
-        }
-
-        /// <summary>A short silent PCM wave file.</summary>
-        static byte[] Wave()
-        {
-            var stream = new MemoryStream();
-            var writer = new BinaryWriter(stream);
-            writer.Write("RIFF".ToCharArray()); writer.Write(36 + 800); writer.Write("WAVEfmt ".ToCharArray());
-            writer.Write(16); writer.Write((short)1); writer.Write((short)1); writer.Write(8000); writer.Write(8000);
-            writer.Write((short)1); writer.Write((short)8); writer.Write("data".ToCharArray()); writer.Write(800);
-            writer.Write(Enumerable.Repeat((byte)128, 800).ToArray());
-            return stream.ToArray();
         }
 
         /// <summary>The scanner: after a pause the code's keys and Enter come at once into the form's
