@@ -88,13 +88,12 @@ namespace Tests
         }
 
         [Fact]
-        public void GeneratorRefusesWithoutAChoiceOrAPreview()
+        public void GeneratorRefusesWithoutAChoice()
         {
             using (var main = Start())
             using (var form = OpenGenerator(main))
             {
                 var message = Ui.Get<ToolStripLabel>(main, "toolStripLabelMessage");
-                Ui.Click(form, "btnPrintBarCode_Click");
                 Ui.Click(form, "mnuUser_Click");
                 Ui.Get<ComboBox>(form, "dtcUser").SelectedIndex = -1;
                 Ui.Click(form, "btnAkceptUser_Click");

@@ -13,8 +13,7 @@ namespace Tests
     {
         public const string Server = "(local)", User = "sa", Password = "Demo123!";
 
-        /// <summary>Runs the client installer (InstalKlient) and points the mail settings at the
-        /// SMTP stand-in on this machine, written with the program's own encoder.</summary>
+        /// <summary>Runs the client installer (InstalKlient) and points the mail at the stand-in.</summary>
         public static void InstallClient()
         {
             using (var form = new InstalatorReg.frmInstalReg())
@@ -22,6 +21,13 @@ namespace Tests
                 form.Show();
                 Ui.Run(() => Ui.Click(form, "BtnInstalClick"));
             }
+            PointMailAtStandIn();
+        }
+
+        /// <summary>Points the mail settings at the SMTP stand-in on this machine, written with the
+        /// program's own encoder, so that no frmMain start mails another host.</summary>
+        public static void PointMailAtStandIn()
+        {
             var appIni = new clsAppIni();
             appIni.SaveRejestrValue("MS", Encode("127.0.0.1"));
             appIni.SaveRejestrValue("MP", Encode("2525"));

@@ -28,7 +28,7 @@ namespace Tests
             {
                 var messages = Ui.Run(() => Ui.Click(form, "btnConnect_Click"));
                 Assert.Single(messages);
-                Assert.Contains("sa", messages[0]);
+                Assert.StartsWith("Login failed for user 'sa'.", messages[0]);
                 Assert.False(Ui.Get<Button>(form, "btnInstal").Visible);
             }
         }

@@ -21,6 +21,7 @@ namespace Tests
             Assert.Equal("C:\\Program Files\\Ralnomex\\LatheCncScaner", appIni.GetRejestrValue("ConnectionPath"));
             Assert.Equal("21172263;458", appIni.GetRejestrValue("MP"));
             Assert.Equal("32222394;;;2Ghpr", appIni.GetRejestrValue("WWR"));
+            Demo.PointMailAtStandIn();
         }
     }
 }

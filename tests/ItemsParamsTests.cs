@@ -149,8 +149,8 @@ namespace Tests
             {
                 appIni.SaveRejestrValue("ItemSerch-ProgItem", savedProgItem);
                 appIni.SaveRejestrValue("ProgCNCFontSize", savedFont);
-                Sql("delete from jop_adn_item_cnc_prog_change where ItemCode = @ItemCode and ProgNum in (select ProgNum from jop_adn_item_cnc_prog where ItemCode = @ItemCode and ProgDesc = @ProgDesc)");
-                Sql("delete from jop_adn_item_cnc_prog where ItemCode = @ItemCode and ProgDesc = @ProgDesc");
+                Demo.Sql("delete from jop_adn_item_cnc_prog_change where ItemCode = @ItemCode and ProgNum in (select ProgNum from jop_adn_item_cnc_prog where ItemCode = @ItemCode and ProgDesc = @ProgDesc)", new SqlParameter("@ItemCode", NewItem), new SqlParameter("@ProgDesc", NewDesc));
+                Demo.Sql("delete from jop_adn_item_cnc_prog where ItemCode = @ItemCode and ProgDesc = @ProgDesc", new SqlParameter("@ItemCode", NewItem), new SqlParameter("@ProgDesc", NewDesc));
             }
         }
 
@@ -222,7 +222,7 @@ namespace Tests
                 finally
                 {
                     users.Items.Cast<ListViewItem>().Single(i => i.SubItems[5].Text == "test10").Selected = true;
-                    Assert.Equal("Użytkownik został usunięty", RunAnsweringYes(() => User(form, "tbtnDelUser")).Last());
+                    Assert.Equal("Użytkownik został usunięty", Ui.Run(() => User(form, "tbtnDelUser"), answer: DialogResult.Yes).Last());
                     form.Close();
                 }
                 Assert.DoesNotContain(users.Items.Cast<ListViewItem>(), i => i.SubItems[5].Text == "test10");
@@ -252,7 +252,7 @@ namespace Tests
                 Assert.Equal(new[] { "Brak wybranego użytkownika do edycji", "Brak wybranego użytkownika do usunięcia" },
                     Ui.Run(() => { User(form, "tbtnEditUser"); User(form, "tbtnDelUser"); }));
                 Ui.Get<ListView>(form, "lstUser").Items.Cast<ListViewItem>().Single(i => i.SubItems[2].Text == "1").Selected = true;
-                Assert.Equal("Nie można usunąć użytkownika Manager ani Pracownik", RunAnsweringYes(() => User(form, "tbtnDelUser")).Last());
+                Assert.Equal("Nie można usunąć użytkownika Manager ani Pracownik", Ui.Run(() => User(form, "tbtnDelUser"), answer: DialogResult.Yes).Last());
             }
         }
 
@@ -299,30 +299,6 @@ namespace Tests
         private static void User(frmParamApp form, string strButton)
         {
             Ui.Call(form, "toolUser_ItemClicked", Ui.Get<ToolStrip>(form, "toolUser"), new ToolStripItemClickedEventArgs(Ui.Get<ToolStripItem>(form, strButton)));
-        }
-
-        /// <summary>Like Ui.Run, but answers "Tak" (Yes) in each message box.</summary>
-        private static List<string> RunAnsweringYes(Action action)
-        {
-            var messages = new List<string>();
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
-                {
-                    messages.Add(Ui.Get<string>(box, "msgbox_text"));
-                    box.DialogResult = DialogResult.Yes;
-                }
-            };
-            timer.Start();
-            try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
-            return messages;
-        }
-
-        private static void Sql(string strSql)
-        {
-            Demo.Sql(strSql, new SqlParameter("@ItemCode", NewItem), new SqlParameter("@ProgDesc", NewDesc));
         }
     }
 }

@@ -37,9 +37,9 @@ namespace Tests
                 {
                     Ui.Click(form, "btnSave_Click");
                     Assert.Equal("Program został zapisany poprawnie", Ui.Get<Label>(form, "lblMessage").Text);
-                    Assert.Equal(strProg + "\r\n", Sql("select ProgText from jop_adn_item_cnc_prog where ItemCode = @ItemCode"));
+                    Assert.Equal(strProg + "\r\n", Demo.Sql("select ProgText from jop_adn_item_cnc_prog where ItemCode = @ItemCode", new SqlParameter("@ItemCode", ItemCode)));
                 }
-                finally { Sql("delete from jop_adn_item_cnc_prog where ItemCode = @ItemCode"); }
+                finally { Demo.Sql("delete from jop_adn_item_cnc_prog where ItemCode = @ItemCode", new SqlParameter("@ItemCode", ItemCode)); }
 
                 // Nothing waiting: Mono's Read of 0 bytes would wait for a byte; one comes after 3 s.
                 var watch = System.Diagnostics.Stopwatch.StartNew();
@@ -78,6 +78,30 @@ namespace Tests
             Assert.Contains(":Read:\r\nOK\r\n\r\n", strNew);
             Assert.Equal(string.Concat(strProg.Select(c => "Byte:" + (int)c + ":Hex:" + ((int)c).ToString("X") + ":Asc:" + c + "\r\n")),
                 File.ReadAllText(Assert.Single(Directory.GetFiles(strLogs, "Send_Write_*").Except(astrOld))));
+        }
+
+        [Fact]
+        public void SendToALatheThatDoesNotAnswerEndsWithTheSentMessage()
+        {
+            frmMain main = Start();
+            File.WriteAllText(Path.Combine(Work, "silent"), "");
+            try
+            {
+                using (var form = new frmProgCncWrite())
+                {
+                    form.SetObjectMainForm(main, Ui.Get<MenuStrip>(main, "mnuMain"));
+                    form.Show();
+                    Ui.Click(form, "btnScanDemo_Click");
+                    // Mono's Read of 0 bytes would wait for a byte; one comes after 5 s.
+                    var watch = System.Diagnostics.Stopwatch.StartNew();
+                    using (new System.Threading.Timer(state => Push("?"), null, 5000, Timeout.Infinite))
+                        Assert.Empty(Ui.Run(() => Ui.Click(form, "btnSendProg_Click"), Confirm));
+                    Assert.True(watch.ElapsedMilliseconds < 4000, "the send waited for the lathe");
+                    Assert.False(Ui.Get<TextBox>(form, "txtRet").Visible);
+                    Assert.Equal(Sent, Ui.Get<Label>(form, "lblMessage").Text);
+                }
+            }
+            finally { File.Delete(Path.Combine(Work, "silent")); }
         }
 
         [Fact]
@@ -183,11 +207,6 @@ namespace Tests
             var list = Ui.Get<ListView>(form, "lstItemCodeSerch");
             list.Items.Cast<ListViewItem>().First(item => item.SubItems[list.Columns.Count - 1].Text == ItemCode).Selected = true;
             Ui.Click(form, "btnAkcept_Click");
-        }
-
-        static object Sql(string strSql)
-        {
-            return Demo.Sql(strSql, new SqlParameter("@ItemCode", ItemCode));
         }
     }
 }

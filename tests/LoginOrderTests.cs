@@ -139,7 +139,7 @@ namespace Tests
         }
 
         [Fact]
-        public void KeypadRefusesForeignCodeAndEmptyEntryZeroesOnlyItsQuantity()
+        public void KeypadRefusesForeignCodeAndEmptyEntryZeroesBothQuantities()
         {
             Form write = OpenWrite();
             frmProgCncWrite.mdblQuantityTrue = frmProgCncWrite.mdblQuantityFalse = 5;
@@ -166,7 +166,7 @@ namespace Tests
                 }
             });
             Assert.Equal(new[] { "|Zeskanowano kod obcy - dopuszczane są to kod indeksu i kody czynności", "5" }, seen);
-            Assert.Equal(new[] { 7.0, 0.0 }, new[] { frmProgCncWrite.mdblQuantityTrue, frmProgCncWrite.mdblQuantityFalse });
+            Assert.Equal(new[] { 0.0, 0.0 }, new[] { frmProgCncWrite.mdblQuantityTrue, frmProgCncWrite.mdblQuantityFalse });
             Assert.Equal("CANCEL", frmProgCncWrite.mstrStatusFromFormMessage);
         }
 
@@ -209,6 +209,7 @@ namespace Tests
         {
             clsPublicVariables.gblnLogUser = false;
             clsPublicVariables.gintUserSign = 0;
+            Demo.PointMailAtStandIn();
 
             var main = new frmMain();
             Ui.Run(() => main.Show());

@@ -15,8 +15,9 @@ namespace Tests
         const BindingFlags ALL = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         /// <summary>Runs action; every message box it opens is closed and its text returned; other
-        /// modal forms are handed to onForm, which must close them.</summary>
-        public static List<string> Run(Action action, Action<Form> onForm = null)
+        /// modal forms are handed to onForm, which must close them. With an answer, each message box
+        /// is answered with it instead.</summary>
+        public static List<string> Run(Action action, Action<Form> onForm = null, DialogResult answer = DialogResult.None)
         {
             var messages = new List<string>();
             var seen = new HashSet<Form>();
@@ -30,7 +31,8 @@ namespace Tests
                     if (text != null)
                     {
                         messages.Add((string)text.GetValue(form));
-                        form.Close();
+                        if (answer == DialogResult.None) form.Close();
+                        else form.DialogResult = answer;
                     }
                     else if (onForm != null) onForm(form);
                     else form.Close();

@@ -165,21 +165,18 @@ namespace LatheCncScaner
              return sbZwrot.ToString();
         }
 
-       // EcryptStringSimple for a long text, moving the caller's progress bar while it runs.
+       // EcryptStringSimple for a long text, piece by piece, moving the caller's progress bar while it runs.
        public string EcryptStringSimpleProgres(string strString, Form frmForm, ProgressBar prgBar)
         {
              System.Text.StringBuilder sbZwrot = new System.Text.StringBuilder(strString.Length);
              prgBar.Minimum = 0;
              prgBar.Maximum = strString.Length;
              prgBar.Visible = true;
-             foreach (char c in strString)
+             for (int intStart = 0; intStart < strString.Length; intStart += 1000)
              {
-                sbZwrot.Append(Convert.ToChar(c - 1));
-                if (sbZwrot.Length % 1000 == 0)
-                {
-                    prgBar.Value = sbZwrot.Length;
-                    frmForm.Refresh();
-                }
+                sbZwrot.Append(EcryptStringSimple(strString.Substring(intStart, Math.Min(1000, strString.Length - intStart))));
+                prgBar.Value = sbZwrot.Length;
+                frmForm.Refresh();
              }
              return sbZwrot.ToString();
         }

@@ -17,7 +17,7 @@ namespace LatheCncScaner
             int i = strFileName.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
 
             // The log path is the executable's folder, found by cutting the path at its last
-            // backslash, plus ErrLog.ini.
+            // path separator, plus ErrLog.ini.
             strFileName = strFileName.Substring(0, i) + "\\ErrLog.ini";
 
             Scripting.FileSystemObject fs = new Scripting.FileSystemObjectClass();

@@ -1,6 +1,3 @@
-// Written for this repository in place of the missing form frmParam (opened from frmParamApp,
-// menu "Parametry połączenia z bazą danych"): it shows and saves the connection file
-// LatheCncScaner.ini that frmMain reads at start (clsPulicParam.GetParamFromFile).
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

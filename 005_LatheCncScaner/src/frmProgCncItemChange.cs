@@ -1,6 +1,3 @@
-// Written for this repository in place of the missing form frmProgCncItemChange (opened from
-// frmProgCncItemDetal, menu "Historia zmian"): it lists the recorded versions of one program from
-// jop_adn_item_cnc_prog_change and opens the chosen one in frmProgCncItemChangeProg.
 using System;
 using System.Data.SqlClient;
 using System.Windows.Forms;
@@ -12,7 +9,6 @@ namespace LatheCncScaner
     /// </summary>
     public partial class frmProgCncItemChange : Form
     {
-        private clsError cErr;
         private clsItem cItem;
         private clsFormObjectFillFunction cFormFunc;
         private string mstrItemCode;
@@ -44,7 +40,6 @@ namespace LatheCncScaner
         }
         private void frmProgCncItemChange_Load(object sender, EventArgs e)
         {
-            cErr = new clsError();
             cItem = new clsItem();
             cFormFunc = new clsFormObjectFillFunction();
             string strItemName = "";

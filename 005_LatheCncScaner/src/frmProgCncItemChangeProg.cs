@@ -167,10 +167,10 @@ namespace LatheCncScaner
                         Int32 intByteRead = 0;
                         Byte[] dataReceve = null;
                         // BytesToRead is sampled once and the array is sized to it, so a silent
-                        // lathe gives a zero-length read and an empty log entry, not an exception.
+                        // lathe reads nothing and gives an empty log entry, not an exception.
                         intByteRead = mSerialPort.SerialPort.BytesToRead;
                         dataReceve = new Byte[intByteRead];
-                        mSerialPort.SerialPort.Read(dataReceve, 0, intByteRead);
+                        if (intByteRead > 0) mSerialPort.SerialPort.Read(dataReceve, 0, intByteRead);
 
                         cErr.SaveBytyLog(dataReceve, "Send_Read");
                         

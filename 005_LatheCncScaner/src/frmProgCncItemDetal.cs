@@ -212,7 +212,7 @@ namespace LatheCncScaner
                         byte[] txt_Read = null;
                         intBytesToRead = mSerialPort.SerialPort.BytesToRead;
                         txt_Read = new byte[intBytesToRead];
-                        mSerialPort.SerialPort.Read(txt_Read, 0, intBytesToRead);
+                        if (intBytesToRead > 0) mSerialPort.SerialPort.Read(txt_Read, 0, intBytesToRead);
                         cErr.SaveBytyLog(txt_Read, "Send_Read");
                         //Read
                         string strTxtRead = "";

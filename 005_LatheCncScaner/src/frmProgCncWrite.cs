@@ -1532,7 +1532,7 @@ namespace LatheCncScaner
                         intLength = mSerialPort.SerialPort.BytesToRead;
                         buffer1 = new byte[intLength];
 
-                        mSerialPort.SerialPort.Read(buffer1, 0, intLength);
+                        if (intLength > 0) mSerialPort.SerialPort.Read(buffer1, 0, intLength);
                         cErr.SaveBytyLog(buffer1, "Send_Read");
 
                         string strBufferRead = "";

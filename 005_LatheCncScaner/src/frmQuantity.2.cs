@@ -608,8 +608,8 @@ namespace LatheCncScaner
 		private void btn_ENTER_Click(object sender, System.EventArgs e)
 		{
 			// Commas and spaces are stripped only for this check; the value stored comes from the
-			// raw text. Non-numeric or empty input zeroes the quantity being entered (both when
-			// no option is set) and still closes the form.
+			// raw text. Non-numeric or empty input zeroes both quantities and still closes the
+			// form.
 			if (cSQL.IsNumeric(txtQuantityShow.Text.Replace(",","").Replace(" ",""))) 
 			{
 				switch(mstrTypeQuantity)
@@ -646,14 +646,8 @@ namespace LatheCncScaner
 			}
 			else 
 			{
-				if (mstrOptionQty != "QtyFalse")
-				{
-					mFormProdOrder.QuantityTrue = 0;
-				}
-				if (mstrOptionQty != "QtyTrue")
-				{
-					mFormProdOrder.QuantityFalse = 0;
-				}
+				mFormProdOrder.QuantityTrue = 0;
+				mFormProdOrder.QuantityFalse = 0;
 				Close();
 			}
 		}

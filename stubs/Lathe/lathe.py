@@ -5,7 +5,8 @@
 # - Receive: the program sends a program's bytes with no framing, so a pause of 300 ms ends one
 #   program. Each one is kept as WORKDIR/received/NNNN.nc and WORKDIR/last.nc (bytes as they came:
 #   CR LF as sent, Polish letters in Mazovia), and "OK\r\n" is answered at once (the program reads
-#   the answer 1 s after sending).
+#   the answer 1 s after sending). While WORKDIR/silent exists nothing is answered, as from a
+#   lathe that does not answer.
 # - Send: when WORKDIR/push.nc appears (push.sh FILE puts it there), its bytes are written to the
 #   line, where they wait for the program's read, and the file is renamed to pushed.nc.
 import os
@@ -35,8 +36,9 @@ while True:
         for path in (name, os.path.join(work, "last.nc")):
             with open(path, "wb") as f:
                 f.write(buf)
-        os.write(fd, ACK)
-        print("lathe: received %d bytes -> %s, answered OK" % (len(buf), name), flush=True)
+        if not os.path.exists(os.path.join(work, "silent")):
+            os.write(fd, ACK)
+        print("lathe: received %d bytes -> %s" % (len(buf), name), flush=True)
         buf = b""
     if os.path.exists(push):
         with open(push, "rb") as f:
