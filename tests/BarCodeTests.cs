@@ -43,6 +43,19 @@ namespace Tests
                 Ui.Click(form, "btnAkceptService_Click");
 
                 Assert.Equal(Year + "20100012", ShownCode(form, Year + "20100012"));
+
+                // A code that is not all digits is not drawn, and print must not take the last one.
+                var id = new System.Data.SqlClient.SqlParameter("@ServID", 97);
+                Demo.Sql("insert into zenvitix_cnc_service (ServID, ServCode, ServName) values (@ServID, 'SV2010001X', 'Test')", id);
+                try
+                {
+                    Ui.Click(form, "mnuService_Click");
+                    Ui.Get<ComboBox>(form, "dtcService").SelectedValue = 97;
+                    Ui.Click(form, "btnAkceptService_Click");
+                    Assert.Equal("Błąd składni kodu do generowania", Ui.Get<ToolStripLabel>(main, "toolStripLabelMessage").Text);
+                    Assert.Null(Ui.Get<PictureBox>(form, "picShowBarCode").Tag);
+                }
+                finally { Demo.Sql("delete from zenvitix_cnc_service where ServID = @ServID", new System.Data.SqlClient.SqlParameter("@ServID", 97)); }
             }
         }
 

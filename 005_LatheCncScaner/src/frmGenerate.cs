@@ -604,7 +604,7 @@ namespace LatheCncScaner
             {
                 // The preview only loads when the horizontal file exists; if drawing or saving
                 // failed, the path stays empty or the file is absent, and the picture box keeps no
-                // image and its old Tag.
+                // image and no Tag (the callers clear both), so print has nothing to print.
                 if (cFile.FileExistWithPatch(strStorePatchHorizontal))
                 { 
                     // Ustawiamy obraz tylko do odczytu
@@ -728,6 +728,7 @@ namespace LatheCncScaner
                     lblUserName.Text = strUserNameAndSurname + " - " + strUserKod;
 
                     picShowBarCode.Image = null;
+                    picShowBarCode.Tag = null;
                     picShowBarCode.SizeMode = PictureBoxSizeMode.Normal;
                     strFilePatch = clsPublicVariables.gstrAppPatchFileLocal + "\\BarCodeGen";
 
@@ -773,6 +774,7 @@ namespace LatheCncScaner
 
             // Sprawdzenie parametrow
             picShowBarCode.Image = null;
+            picShowBarCode.Tag = null;
 
             String strShowMode = cmbSizeMode.Text;
 
@@ -793,8 +795,10 @@ namespace LatheCncScaner
                     picShowBarCode.Width = 200;
                     picShowBarCode.Height = 110;
                     break;
-                // CenterImage leaves SizeMode and size unchanged from the previous choice.
                 case "CenterImage":
+                    picShowBarCode.SizeMode = PictureBoxSizeMode.CenterImage;
+                    picShowBarCode.Width = 200;
+                    picShowBarCode.Height = 110;
                     break;
                 case "Zoom":
                     picShowBarCode.SizeMode = PictureBoxSizeMode.Zoom;
@@ -867,6 +871,7 @@ namespace LatheCncScaner
                     lblUserName.Text = strServiceName;
 
                     picShowBarCode.Image = null;
+                    picShowBarCode.Tag = null;
                     picShowBarCode.SizeMode = PictureBoxSizeMode.Normal;
                     strFilePatch = clsPublicVariables.gstrAppPatchFileLocal + "\\BarCodeGen";
 

@@ -356,7 +356,7 @@ namespace LatheCncScaner
             // txtBaudRate
             // 
             this.txtBaudRate.Location = new System.Drawing.Point(90, 35);
-            this.txtBaudRate.MaxLength = 4;
+            this.txtBaudRate.MaxLength = 6;
             this.txtBaudRate.Name = "txtBaudRate";
             this.txtBaudRate.Size = new System.Drawing.Size(47, 20);
             this.txtBaudRate.TabIndex = 96;

@@ -165,6 +165,8 @@ namespace LatheCncScaner
             string strFileName = "";
             string strDrive = "";
             string strDir = "";
+            // Nothing is printed until a preview has loaded and set the Tag.
+            if (picShowBarCode.Tag == null) { return; }
             // Only strFileName is used here; it becomes the print job's document name. The drive
             // and folder outputs are not read.
             strFileName = cSQL.GetFileNameFromFullPath(picShowBarCode.Tag.ToString(), ref strDrive, ref strDir);
@@ -207,9 +209,11 @@ namespace LatheCncScaner
         /// </summary>
         private void pqr(object o, System.Drawing.Printing.PrintPageEventArgs e)
         {
-            System.Drawing.Image myImage = System.Drawing.Image.FromFile(picShowBarCode.Tag.ToString().Replace('\\', System.IO.Path.DirectorySeparatorChar));
-            System.Drawing.Point imgpoint = new System.Drawing.Point(100, 100); //x,y
-            e.Graphics.DrawImage(myImage, imgpoint);
+            using (System.Drawing.Image myImage = System.Drawing.Image.FromFile(picShowBarCode.Tag.ToString().Replace('\\', System.IO.Path.DirectorySeparatorChar)))
+            {
+                System.Drawing.Point imgpoint = new System.Drawing.Point(100, 100); //x,y
+                e.Graphics.DrawImage(myImage, imgpoint);
+            }
         }
 
         /// <summary>
@@ -413,6 +417,7 @@ namespace LatheCncScaner
                                     // only its last two digits, "23".
                                     strCodeToGen = cSQL.Right(System.DateTime.Now.Year.ToString(), 2) + "1" + cSQL.Right("0" + intUserSignSelect.ToString(), 2) + strNumberView + "10";
                                     picShowBarCode.Image = null;
+                                    picShowBarCode.Tag = null;
                                     picShowBarCode.SizeMode = PictureBoxSizeMode.Normal;
                                     // Bitmaps are written to the BarCodeGen subfolder of the local
                                     // application path, named <code>H.bmp and <code>W.bmp.
@@ -440,7 +445,6 @@ namespace LatheCncScaner
                         //Realizacja zapisania nowej wartości
                         if (tbtnEditUser.Text == "Zapisz" && blnResulProc == false)
                         {
-                            lstUser.Height = 435;
                             string strModeOperation = "U";
                             strErr = "";
                             strLogin = txtLogin.Text.Trim();
@@ -451,6 +455,7 @@ namespace LatheCncScaner
                             {
                                 if (cParamApp.SaveParamUserApp(mintUserSign, strModeOperation, strLogin, strUserName, strRecordActive, intLatheNumSelect, clsPublicVariables.gintUserSign, ref strErr))
                                 {
+                                    lstUser.Height = 265;
                                     tbtnEditUser.Text = "Edytuj";
                                     tbtnEditUser.Image = imgList.Images[2];
                                     blnResulProc = true;

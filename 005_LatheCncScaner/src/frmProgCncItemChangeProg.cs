@@ -132,6 +132,7 @@ namespace LatheCncScaner
             frmQuestion cFrmQuestion = new frmQuestion();
             cFrmQuestion.SetMessageShowParam("\r\nCzy napewno chcesz wysłać program do Obrabiarki ?", Color.Black, this.Name);
             cFrmQuestion.ShowDialog();
+            cFrmQuestion.Dispose();
 
             // The answer comes back through the static mstrStatusFromFormMessage, which the
             // question dialog is expected to set; any value other than "ENTER" is treated as
@@ -187,6 +188,7 @@ namespace LatheCncScaner
                     catch (System.Exception ex)
                     {
                         cErr.SaveErrLog(ex.Message + ":frmProgCncItemChangeProg:Send");
+                        ofrmFatherForm.ShowMessage("Błąd wysyłki programu do portu Obrabiarki: " + ex.Message, true, 3);
                     }
                 }
                 else

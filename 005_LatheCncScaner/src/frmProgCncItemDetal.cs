@@ -180,6 +180,7 @@ namespace LatheCncScaner
             frmQuestion ofrmQ = new frmQuestion();
             ofrmQ.SetMessageShowParam("\r\nCzy napewno chcesz wysłać program do Obrabiarki ?", Color.Black, this.Name);
             ofrmQ.ShowDialog();
+            ofrmQ.Dispose();
             // The question dialog reports its answer through the static mstrStatusFromFormMessage,
             // which must be set to "ENTER" to send. The value is never reset here, so an answer
             // from an earlier dialog stays in that field.
@@ -230,6 +231,7 @@ namespace LatheCncScaner
                     catch (Exception exp)
                     {
                         cErr.SaveErrLog(exp.Message + ":frmProgCncItemDetal:Send");
+                        ofrmFatherForm.ShowMessage("Błąd wysyłki programu do portu Obrabiarki: " + exp.Message, true, 3);
                     }
                 }
                 else

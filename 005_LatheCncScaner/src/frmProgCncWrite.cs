@@ -902,7 +902,9 @@ namespace LatheCncScaner
                + cSQL.TString(FORM_NAME) + ","
                + cSQL.TString(strItemCode);
 
-            cFormFunc.FillCombBoxFromSQL(dtcProgExists, strCmd, intProgNum);
+            // FillCombBoxFromSQL takes an index, so the program is chosen by its number here.
+            cFormFunc.FillCombBoxFromSQL(dtcProgExists, strCmd, -1);
+            dtcProgExists.SelectedValue = intProgNum;
 
         }
         private void frmProgCncWrite_FormClosed(object sender, FormClosedEventArgs e)
@@ -1432,7 +1434,7 @@ namespace LatheCncScaner
                     // Raising this flag stops dtcProgExists_SelectedIndexChanged from reloading a
                     // program while the list is being filled.
                     mblnLoadProg = true;
-                    FillComboBoxItemProg(mstrItemCode, intProgExist);
+                    FillComboBoxItemProg(mstrItemCode, intProgNum);
                     mblnLoadProg = false;
 
                     txtScanBarCode.Select();
@@ -1503,6 +1505,7 @@ namespace LatheCncScaner
             frmQuestion frmQuestion = new frmQuestion();
             frmQuestion.SetMessageShowParam("\r\nCzy napewno chcesz wysłać program do Obrabiarki ?", Color.Black, Name);
             frmQuestion.ShowDialog();
+            frmQuestion.Dispose();
             if (mstrStatusFromFormMessage == "ENTER")
             {
                 string strBufferWrite = "";
@@ -1553,6 +1556,7 @@ namespace LatheCncScaner
                     catch (Exception ex)
                     {
                         cErr.SaveErrLog(ex.Message + ":frmProgCncWrite:Send");
+                        ShowMessage("Błąd wysyłki programu do portu Obrabiarki: " + ex.Message, true, 3);
                     }
                 }
                 else
