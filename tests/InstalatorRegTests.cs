@@ -12,6 +12,16 @@ namespace Tests
             using (var form = new frmInstalReg())
             {
                 form.Show();
+                // A file standing where a folder must be created fails the install, which can be retried.
+                const string strBlocked = "C:/Program Files/Ralnomex/BarCodeGen";
+                if (Directory.Exists(strBlocked)) Directory.Delete(strBlocked, true);
+                Directory.CreateDirectory("C:/Program Files/Ralnomex");
+                File.WriteAllText(strBlocked, "");
+                new clsAppIni().SaveRejestrValue("ConnectionPath", "");
+                try { Assert.Equal(new[] { "Błąd tworzenia folderów" }, Ui.Run(() => Ui.Click(form, "BtnInstalClick"))); }
+                finally { File.Delete(strBlocked); }
+                Assert.True(Ui.Get<System.Windows.Forms.Button>(form, "btnInstal").Visible);
+                Assert.Equal("", new clsAppIni().GetRejestrValue("ConnectionPath"));
                 Assert.Equal(new[] { "Instalacja zakończona sukcesem" }, Ui.Run(() => Ui.Click(form, "BtnInstalClick")));
                 Assert.False(Ui.Get<System.Windows.Forms.Button>(form, "btnInstal").Visible);
             }

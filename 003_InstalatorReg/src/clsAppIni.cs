@@ -42,6 +42,7 @@ namespace InstalatorReg
             if (key != null)
             {
                 GetRejestrValueResult = (string)key.GetValue(strKeyReg);
+                key.Close();
             }
             if (GetRejestrValueResult == null)
             {
@@ -67,6 +68,7 @@ namespace InstalatorReg
                 string path = "Software\\Ralnomex\\LatheCncScaner";
                 key = baseReference.CreateSubKey(path);
                 key.SetValue(strSubKey, strValueReg);
+                key.Close();
             }
             catch (Exception ex)
             {

@@ -249,7 +249,7 @@ namespace InstalatorReg
 
                     // The whole file is read into memory; the cast to int limits it to files under
                     // 2 GB.
-                    System.IO.FileStream fstream = new System.IO.FileStream(strFileName, FileMode.Open);
+                    System.IO.FileStream fstream = new System.IO.FileStream(strFileName, FileMode.Open, FileAccess.Read);
                     byte[] byteData = new byte[fstream.Length];
                     // A single Read is assumed to fill the buffer; the stream is closed only on
                     // success, an exception leaves it to finalization.
@@ -309,9 +309,6 @@ namespace InstalatorReg
                 if (!fso.FolderExists(strPatchFolder))
                 {
                     fso.CreateFolder(strPatchFolder);
-                    // Returns false when the folder had to be created and true when it already
-                    // existed, so false does not mean failure only.
-                    blnRetVal = false;
                 }
             }
             catch (Exception err)
@@ -354,7 +351,7 @@ namespace InstalatorReg
 
                     // Every listed file is read in full even under "dif" when it will be dropped,
                     // and one unreadable file aborts the whole listing with false.
-                    System.IO.FileStream fstream = new System.IO.FileStream(fi.FullName.ToString(), FileMode.Open);
+                    System.IO.FileStream fstream = new System.IO.FileStream(fi.FullName.ToString(), FileMode.Open, FileAccess.Read);
                     byteData = new byte[fstream.Length];
                     fstream.Read(byteData, 0, (int)fstream.Length);
                     s[3] = Convert.ToBase64String(byteData);

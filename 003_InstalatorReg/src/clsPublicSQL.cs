@@ -440,9 +440,9 @@ namespace InstalatorReg
             // covering up to 18 digits.
             while (i < strTmp[0].Length)
             {
-                // A leading minus sign is treated like a digit, so "-123" groups as "- 123".
+                // A leading minus sign gets no space before the digits, so "-123" stays "-123".
                 strM = strTmp[0].Substring(strTmp[0].Length - i - 1, 1);
-                if (i == 3 || i == 6 || i == 9 || i == 12 || i == 15)
+                if ((i == 3 || i == 6 || i == 9 || i == 12 || i == 15) && strM != "-")
                 {
                     lstNew.Add(" ");
                 }
@@ -524,15 +524,15 @@ namespace InstalatorReg
 
             if (IsNumeric(strQuantityValue))
             {
-                // Convert.ToInt32 throws on decimal text such as "5,5" or on values outside the
-                // int range, even though IsNumeric accepted them; nothing here catches it.
-                retQuantityString = Convert.ToInt32(strQuantityValue).ToString();
+                // Decimal text such as "5,5" is rounded to a whole number; values outside the int
+                // range throw, even though IsNumeric accepted them; nothing here catches it.
+                retQuantityString = Convert.ToInt32(Convert.ToDouble(strQuantityValue)).ToString();
                 int i = 0;
 
                 while (i < retQuantityString.Length)
                 {
                     strTmp = retQuantityString.Substring(retQuantityString.Length - i - 1, 1);
-                    if (i == 3 || i == 6 || i == 9 || i == 12 || i == 15)
+                    if ((i == 3 || i == 6 || i == 9 || i == 12 || i == 15) && strTmp != "-")
                     {
                         lst.Add(" ");
                     }
@@ -609,9 +609,8 @@ namespace InstalatorReg
                     if (strFullFileName.LastIndexOf(".") > 0)
                     {
                         strAppend = strFullFileName.Substring(strFullFileName.LastIndexOf(".") + 1);
-                        // A name of four characters or fewer, such as "a.txt"'s shorter cousins
-                        // like "a.cs", sets strAppend but still returns "".
-                        if (strFullFileName.Length > 4)
+                        // The name is whatever precedes the extension, so "a.cs" returns "a".
+                        if (strFullFileName.Length > strAppend.Length + 1)
                         {
                             strRetVal = strFullFileName.Substring(0, strFullFileName.LastIndexOf("."));
                         }
@@ -646,8 +645,9 @@ namespace InstalatorReg
                     if (intStart < strBarCode.Length)
                     {
                         // intStart is one-based, e.g. start 3 and length 2 on "ABCDEF" gives "CD";
-                        // a start of 0 or a range past the end throws ArgumentOutOfRangeException.
-                        strRetVal = strBarCode.Substring(intStart - 1, intLen);
+                        // a range past the end stops at the end; a start of 0 throws
+                        // ArgumentOutOfRangeException.
+                        strRetVal = strBarCode.Substring(intStart - 1, Math.Min(intLen, strBarCode.Length - intStart + 1));
                     }
                 }
                 else

@@ -159,10 +159,13 @@ namespace InstalatorReg
 		void BtnInstalClick(object sender, EventArgs e)
 		{
 		    // Folders are created before any registry value is written, so the stored paths point
-		    // at folders that already exist. The result of each call is not checked here, so a
-		    // folder failure only shows up in the error log.
-		    CreateFolderPathLocal("C:\\Program Files\\Ralnomex");
-		    CreateFolderPathLocal("C:\\Program Files\\Ralnomex\\LatheCncScaner");
+		    // at folders that already exist. A folder failure stops the install before any value
+		    // is written.
+		    if (!CreateFolderPathLocal("C:\\Program Files\\Ralnomex") || !CreateFolderPathLocal("C:\\Program Files\\Ralnomex\\LatheCncScaner"))
+		    {
+		        cErr.ShowMessageBox("Błąd tworzenia folderów", "Komunikat", MessageBoxIcon.Error);
+		        return;
+		    }
 		    // Every value below is attempted even after an earlier one fails. This flag only
 		    // records whether any of them failed, so one bad write does not stop the rest.
 		    bool bRegStatus = true;
@@ -254,8 +257,7 @@ namespace InstalatorReg
 		        bRegStatus = false;
 		    }
 
-		    // Success needs every SaveRejestrValue call to return true; folder creation does not
-		    // count toward it.
+		    // Success needs every SaveRejestrValue call to return true.
 		    if (bRegStatus)
 		    {
 		        // The button is hidden only after a full success, so a failed run can be retried
@@ -275,7 +277,7 @@ namespace InstalatorReg
 	    /// Creates each level of the given path in turn, then a BarCodeGen folder beneath it. For
 	    /// "C:\Program Files\Ralnomex" it checks "C:\Program Files\", then "C:\Program
 	    /// Files\Ralnomex\", and finally "C:\Program Files\Ralnomex\BarCodeGen". It returns false
-	    /// only when an exception was caught and logged.
+	    /// when a folder could not be created or an exception was caught and logged.
 	    /// </summary>
 	    private bool CreateFolderPathLocal(string strPatchFileLocal)
 		{
@@ -303,14 +305,14 @@ namespace InstalatorReg
                         {
                             if (!cFile.FolderExists(strFolderPathLocal))
                             {
-                                cFile.CreateFolder(strFolderPathLocal);
+                                bErrStatus &= cFile.CreateFolder(strFolderPathLocal);
                             }
                         }
                     }
                     strFolderPathLocal = strFolderPathLocal + "BarCodeGen";
                     if (!cFile.FolderExists(strFolderPathLocal))
                     {
-                        cFile.CreateFolder(strFolderPathLocal);
+                        bErrStatus &= cFile.CreateFolder(strFolderPathLocal);
 
                     }
 

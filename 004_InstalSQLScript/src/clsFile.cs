@@ -214,9 +214,9 @@ namespace InstalSQLScript
                     // f is never used; strFileName is a full path here, not folder plus name like
                     // the other methods.
                     DirectoryInfo f = new DirectoryInfo(strFileName);
-                    // FileMode.Open without a share mode, so a file locked by another writer
-                    // throws and returns an empty string.
-                    FileStream streamMe = new FileStream(strFileName, FileMode.Open);
+                    // Opened for reading only, sharing it with other readers; a file locked by
+                    // another writer throws and returns an empty string.
+                    FileStream streamMe = new FileStream(strFileName, FileMode.Open, FileAccess.Read);
                     byte[] content = new byte[streamMe.Length];
                     // A single Read call may return fewer bytes than requested and its count is
                     // ignored; the cast to int also limits the size to 2 GB.
@@ -286,11 +286,17 @@ namespace InstalSQLScript
                 // ForWriting with create=true replaces any earlier parameter file; lines are
                 // written as ASCII.
                 TextStream objTextStream = objFs.OpenTextFile(strPathFile, IOMode.ForWriting, true, Tristate.TristateFalse);
-                for (int i = 0; i < lstListParam.Count; i++)
+                try
                 {
-                    objTextStream.WriteLine(lstListParam[i]);
+                    for (int i = 0; i < lstListParam.Count; i++)
+                    {
+                        objTextStream.WriteLine(lstListParam[i]);
+                    }
                 }
-                objTextStream.Close();
+                finally
+                {
+                    objTextStream.Close();
+                }
             }
             catch (Exception oErr)
             {
@@ -364,17 +370,19 @@ namespace InstalSQLScript
 
                 // FileMode.Create truncates an existing file; FileShare.ReadWrite lets others open
                 // it while it is written.
-                FileStream MyFileStream = new FileStream(strPathFile, FileMode.Create,
-                                         FileAccess.Write, FileShare.ReadWrite );
-                // Encoding.Unicode writes UTF-16 with a byte order mark, so the file reads back
-                // correctly through ReadFile but not through CreateFileLineArray.
-                StreamWriter _StreamWriter = new StreamWriter(MyFileStream, Encoding.Unicode);
-                _StreamWriter.Write(strStringSave);
-                _StreamWriter.Flush();
-                // Closing the writer also closes the underlying stream, so the next Close has
-                // nothing left to do.
-                _StreamWriter.Close();
-                MyFileStream.Close();
+                using (FileStream MyFileStream = new FileStream(strPathFile, FileMode.Create,
+                                         FileAccess.Write, FileShare.ReadWrite ))
+                {
+                    // Encoding.Unicode writes UTF-16 with a byte order mark, so the file reads back
+                    // correctly through ReadFile but not through CreateFileLineArray.
+                    StreamWriter _StreamWriter = new StreamWriter(MyFileStream, Encoding.Unicode);
+                    _StreamWriter.Write(strStringSave);
+                    _StreamWriter.Flush();
+                    // Closing the writer also closes the underlying stream, so the next Close has
+                    // nothing left to do.
+                    _StreamWriter.Close();
+                    MyFileStream.Close();
+                }
 
             }
             catch (Exception oErr)

@@ -71,7 +71,7 @@ namespace InstalSQLScript
             // true.
             bool blnResult = true;
             SqlCommand objCommand;
-            SqlDataReader objReader;
+            SqlDataReader objReader = null;
             int intRetVal = 0;
             try
             {
@@ -82,8 +82,8 @@ namespace InstalSQLScript
                 // outcome. For rows with Status 5 then 0 the method returns true.
                 while (objReader.Read())
                 {
-                    // Needs a column named Status in the result; if it is missing, the resulting
-                    // exception is not a SqlException and is not caught here.
+                    // Needs a numeric column named Status in the result; if it is missing or not a
+                    // number, the exception is logged below and the call returns false.
                     intRetVal = Convert.ToInt32(objReader["Status"].ToString());
                 }
                 objReader.Close();
@@ -93,10 +93,14 @@ namespace InstalSQLScript
                     blnResult = false;
                 }
             }
-            catch (SqlException oErr)
+            catch (Exception oErr)
             {
                 cErr.SaveErrLog(oErr.Message + ":clsProcSQL:ExecuteSQLStringRetValue");
                 blnResult = false;
+            }
+            finally
+            {
+                if (objReader != null) objReader.Close();
             }
 
             return blnResult;
