@@ -25,7 +25,25 @@ namespace Tests
 
                 Ui.Get<TextBox>(form, "txtPassword").Text = Demo.Password;
                 Assert.Equal(new[] { "Połączenie z bazą danych zostało nawiązane !!!" }, Ui.Run(() => Ui.Click(form, "btnTestConn_Click")));
+                string strSap = "Sap" + System.DateTime.Now.Ticks;
+                Ui.Get<TextBox>(form, "txtUserSAP").Text = strSap;
+                Ui.Get<TextBox>(form, "txtPassSAP").Text = strSap + "!";
                 Assert.Single(Ui.Run(() => Ui.Click(form, "btnSave_Click")));
+                using (var shown = new frmParam())
+                {
+                    shown.Show();
+                    Assert.Equal(new[] { strSap, strSap + "!" }, new[] { Ui.Get<TextBox>(shown, "txtUserSAP").Text, Ui.Get<TextBox>(shown, "txtPassSAP").Text });
+                }
+
+                // A file that cannot be written is not reported as saved.
+                Directory.CreateDirectory(Path.Combine(strFolder, "Locked.ini"));
+                new clsPulicParam().FileParamName = "Locked.ini";
+                try { Assert.Empty(Ui.Run(() => Ui.Click(form, "btnSave_Click"))); }
+                finally
+                {
+                    new clsPulicParam().FileParamName = "LatheCncScaner.ini";
+                    Directory.Delete(Path.Combine(strFolder, "Locked.ini"));
+                }
 
                 Ui.Get<TextBox>(form, "txtUserName").Text = "";
                 Assert.StartsWith("Brak parametrów", Ui.Run(() => Ui.Click(form, "btnSave_Click")).Single());

@@ -68,6 +68,7 @@ namespace LatheCncScaner
                     // The cast assumes a string value; a value of another type throws and ends in
                     // the catch, which also yields "".
                     strReturn = (string)OurKey.GetValue(strKeyReg);
+                    OurKey.Close();
                 }
                 //Nie powiodło się wczytanie z rejestru wtedy do zmiennej
                 //przypisuje wartość pustą
@@ -98,6 +99,7 @@ namespace LatheCncScaner
                 //Otwiera obiekt RegistryKey dla wskazanego podklucza
                 OurKey = rk.CreateSubKey(strPath);
                 OurKey.SetValue(strSubKey, strValueReg);
+                OurKey.Close();
             }
             catch (Exception ex)
             {

@@ -55,10 +55,10 @@ namespace LatheCncScaner
             string strConectionString;
             bool blnRetVal = false;
 
-            strConectionString = "server=" + strServerName +
-                                 ";DATABASE=" + strDataBase +
-                                 ";UID=" + strUserID +
-                                 ";PWD=" + strUserPass;
+            strConectionString = new SqlConnectionStringBuilder { DataSource = strServerName ?? "",
+                                 InitialCatalog = strDataBase ?? "",
+                                 UserID = strUserID ?? "",
+                                 Password = strUserPass ?? "" }.ConnectionString;
             try
             {
                 connection = new SqlConnection();
@@ -93,10 +93,10 @@ namespace LatheCncScaner
             string strConectionString;
             bool blnRetVal = false;
 
-            strConectionString = "server=" + strServerName +
-                                 ";DATABASE=" + strDataBase +
-                                 ";UID=" + strUserID +
-                                 ";PWD=" + strUserPass;
+            strConectionString = new SqlConnectionStringBuilder { DataSource = strServerName ?? "",
+                                 InitialCatalog = strDataBase ?? "",
+                                 UserID = strUserID ?? "",
+                                 Password = strUserPass ?? "" }.ConnectionString;
             try
             {
                 connectionTest = new SqlConnection();
@@ -130,10 +130,10 @@ namespace LatheCncScaner
             string strConectionString;
             bool blnRetVal = false;
 
-            strConectionString = "server=" + strServerName +
-                                 ";DATABASE=" + strDataBase +
-                                 ";UID=" + strUserID +
-                                 ";PWD=" + strUserPass;
+            strConectionString = new SqlConnectionStringBuilder { DataSource = strServerName ?? "",
+                                 InitialCatalog = strDataBase ?? "",
+                                 UserID = strUserID ?? "",
+                                 Password = strUserPass ?? "" }.ConnectionString;
             try
             {
                 connectionTym = new SqlConnection();
@@ -165,7 +165,7 @@ namespace LatheCncScaner
             bool blnRetVal = true;
             //1.
             SqlCommand oCommand;
-            SqlDataReader dtrReader;
+            SqlDataReader dtrReader = null;
             //3.
             string strSQLDB = "";
             //4.
@@ -184,6 +184,7 @@ namespace LatheCncScaner
             catch (SqlException eError)
             {
                 cErr.SaveErrLog(eError.Message + ";GetDataBaseList;clsConnect");
+                if (dtrReader != null) dtrReader.Close();
                 blnRetVal = false;
                 return blnRetVal;
             }

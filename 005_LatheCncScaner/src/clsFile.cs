@@ -160,7 +160,7 @@ namespace LatheCncScaner
 			if (objFs.FileExists(strFileName))
 				{
 					System.IO.DirectoryInfo myDirInfo = new System.IO.DirectoryInfo(strFileName);
-					System.IO.FileStream myFile = new System.IO.FileStream(strFileName, System.IO.FileMode.Open);
+					System.IO.FileStream myFile = new System.IO.FileStream(strFileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 
 					byte[] myBuffer = new byte[myFile.Length];
 					myFile.Read(myBuffer, 0, (int)myFile.Length);
@@ -241,6 +241,7 @@ namespace LatheCncScaner
 			catch (Exception exc)
 			{
                cErr.SaveErrLog(exc.Message + ":clsFile");
+               blnZwrot = false;
 			}
 			return blnZwrot;
 	    }
@@ -270,7 +271,7 @@ namespace LatheCncScaner
                     strLine[1] = objFile.CreationTime.ToString();
                     strLine[2] = objFile.Length.ToString();
                    
-					System.IO.FileStream myFile = new System.IO.FileStream(objFile.FullName.ToString(), System.IO.FileMode.Open);
+					System.IO.FileStream myFile = new System.IO.FileStream(objFile.FullName.ToString(), System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
 					byte[] myBuffer = new byte[myFile.Length];
 					myFile.Read(myBuffer, 0, (int)myFile.Length);
 					strLine[3] = System.Convert.ToBase64String(myBuffer);

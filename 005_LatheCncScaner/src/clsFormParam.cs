@@ -85,10 +85,9 @@ namespace LatheCncScaner
 
                 if (aobjItem[1].ToString() == oFormUID)
                 {
-                    // Removing while the index keeps advancing skips the entry that slides into
-                    // slot i, so two adjacent entries with the same UID are not both removed in
-                    // one call.
+                    // The entry that slides into slot i is checked next.
                     mcolObjectsForm.Remove(aobjItem);
+                    i--;
                 }
             }
         }
@@ -124,6 +123,7 @@ namespace LatheCncScaner
                     // List.Remove deletes the first match by value, which is the entry at index i
                     // since no earlier one matched.
                     lstFormOpen.Remove(strFormName);
+                    i--;
                 }
             }
         }

@@ -28,7 +28,7 @@ namespace LatheCncScaner
 		
 		{
             System.Data.SqlClient.SqlCommand cmd;
-			System.Data.SqlClient.SqlDataReader drd;
+			System.Data.SqlClient.SqlDataReader drd = null;
 			bool blnStatus=false;
 			try
 			{
@@ -49,6 +49,7 @@ namespace LatheCncScaner
             catch (System.Data.SqlClient.SqlException ex)
 			{
 				cErr.SaveErrLog(ex.Message+":"+CLASS_NAME+":GetUserData");
+				if (drd != null) drd.Close();
 				blnStatus=false;
 			}
 			return blnStatus;
@@ -58,7 +59,7 @@ namespace LatheCncScaner
 		
 		{
             System.Data.SqlClient.SqlCommand cmd;
-            System.Data.SqlClient.SqlDataReader drd;
+            System.Data.SqlClient.SqlDataReader drd = null;
 			bool blnStatus=false;
 			try
 			{
@@ -80,6 +81,7 @@ namespace LatheCncScaner
             catch (System.Data.SqlClient.SqlException ex)
 			{
 				cErr.SaveErrLog(ex.Message+":"+CLASS_NAME+":GetServiceData");
+				if (drd != null) drd.Close();
 				blnStatus=false;
 			}
 			return blnStatus;

@@ -33,7 +33,7 @@ namespace LatheCncScaner
         {
             bool blnRetVal = false;
             SqlCommand oCommand;
-            SqlDataReader dtrReader;
+            SqlDataReader dtrReader = null;
             string strSQLString = "";
             //1.
             try
@@ -54,6 +54,7 @@ namespace LatheCncScaner
             {
                 blnRetVal = false;
                 cErr.SaveErrLog(eError.Message + ":clsItem:GetDataItem");
+                if (dtrReader != null) dtrReader.Close();
             }
             return blnRetVal;
         }

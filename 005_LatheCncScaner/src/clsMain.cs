@@ -152,11 +152,11 @@ namespace LatheCncScaner
             int intSoundId = 0;
             bool blnRetVal = false;
 
+            SqlDataReader dtrReader = null;
             try
             {
                 //1.
                 SqlCommand oCommand;
-                SqlDataReader dtrReader;
                 //2.
                 string strSQLString = @"select SoundId,SoundFile from zenvitix_cnc_param_sound(nolock)";
                 //3.
@@ -187,6 +187,10 @@ namespace LatheCncScaner
                 cErr.SaveErrLog(eError.Message + ":clsMain:GetParamSound");
                 blnRetVal = false;
             }
+            finally
+            {
+                if (dtrReader != null) dtrReader.Close();
+            }
             return blnRetVal;
         }
 
@@ -196,11 +200,11 @@ namespace LatheCncScaner
         public string GetParamUser(int intUserSign, string strParamName, string strDefValue)
         {
             string strRetVal = strDefValue;
+            SqlDataReader dtrReader = null;
             try
             {
                 //1.
                 SqlCommand oCommand;
-                SqlDataReader dtrReader;
                 //2.
                 string strSQLString = "select [" + (strParamName ?? "").Replace("]", "]]") + "]  from zenvitix_cnc_param_user(nolock) where HostName = Host_Name() AND UserSign = " + intUserSign.ToString();
                 //3.
@@ -215,7 +219,11 @@ namespace LatheCncScaner
             catch (SqlException eError)
             {
                 cErr.SaveErrLog(eError.Message + ":clsMain:GetParamUser");
-                strRetVal = "";
+                strRetVal = strDefValue;
+            }
+            finally
+            {
+                if (dtrReader != null) dtrReader.Close();
             }
             return strRetVal;
         }
@@ -226,11 +234,11 @@ namespace LatheCncScaner
         public bool GetServiceListBarCode(ref List<string[]> lstServiceBarCode)
         {
             bool blnRetVal = false;
+            SqlDataReader dtrReader = null;
             try
             {
                 //1.
                 SqlCommand oCommand;
-                SqlDataReader dtrReader;
                 //2.
                 string strSQLString = "select Substring(ServCode,3,len(ServCode) - 2) as BarCode,ServName,'Service' as Status from zenvitix_cnc_service (nolock) ";
                 strSQLString += " UNION ALL ";
@@ -254,6 +262,10 @@ namespace LatheCncScaner
                 cErr.SaveErrLog(eError.Message + ":clsMain:GetServiceListBarCode");
                 blnRetVal = false;
             }
+            finally
+            {
+                if (dtrReader != null) dtrReader.Close();
+            }
             return blnRetVal;
         }
 
@@ -264,11 +276,11 @@ namespace LatheCncScaner
         public int GetMinBarCodeLenght()
         {
             int intRetVal = -1;
+            SqlDataReader dtrReader = null;
             try
             {
                 //1.
                 SqlCommand oCommand;
-                SqlDataReader dtrReader;
                 //2.
                 string strSQLString = @"select  Min(len(CodeBars)) as MinBarCodeLenght from OITM(nolock)";
                 //3.
@@ -276,7 +288,10 @@ namespace LatheCncScaner
                 dtrReader = oCommand.ExecuteReader();
                 while (dtrReader.Read())
                 {
-                    intRetVal = Convert.ToInt32(dtrReader["MinBarCodeLenght"]);
+                    if (dtrReader["MinBarCodeLenght"] != DBNull.Value)
+                    {
+                        intRetVal = Convert.ToInt32(dtrReader["MinBarCodeLenght"]);
+                    }
                 }
                 dtrReader.Close();
             }
@@ -284,6 +299,10 @@ namespace LatheCncScaner
             {
                 cErr.SaveErrLog(eError.Message + ":clsMain:GetMinBarCodeLenght");
                 intRetVal = -1;
+            }
+            finally
+            {
+                if (dtrReader != null) dtrReader.Close();
             }
             return intRetVal;
         }

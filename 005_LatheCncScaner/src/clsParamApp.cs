@@ -37,20 +37,20 @@ namespace LatheCncScaner
         /// <param name="intUserSign">user sign</param>
         /// <param name="strParamName">parameter (column) name</param>
         /// <param name="strDefValue">default value</param>
-        /// <returns>parameter value, the default when no row is found, empty on error</returns>
+        /// <returns>parameter value, the default when no row is found or on error</returns>
         public string GetParamUser(int intUserSign, string strParamName, string strDefValue)
         {
             string strTmp = strDefValue;
+            SqlDataReader oRead = null;
 
             try
             {
                 string strSQL = null;
                 SqlCommand oCmd;
-                SqlDataReader oRead;
 
                 // The column name is spliced into the SQL text as a bracketed identifier; doubling
                 // any ']' keeps it inside the brackets. A null name becomes "[]", which the server
-                // rejects, so the catch returns an empty string rather than the default.
+                // rejects, so the catch returns the default.
                 strSQL = "select [" + (strParamName ?? "").Replace("]", "]]") + "]  from jop_cnc_param_user(nolock) where UserSign = " + intUserSign;
 
                 oCmd = new SqlCommand(strSQL, oConect.Connection);
@@ -58,20 +58,21 @@ namespace LatheCncScaner
                 while (oRead.Read())
                 {
                     // If several rows match the user sign, the last row read wins. With no rows,
-                    // the default passed in is returned unchanged, so callers can tell "no row"
-                    // from "error" only because errors return an empty string.
+                    // the default passed in is returned unchanged.
                     strTmp = Convert.ToString(oRead[strParamName]);
 
                 }
 
-                // The reader is closed only on the success path; a SqlException thrown while
-                // reading leaves it open on the shared connection from clsConnect.
                 oRead.Close();
             }
             catch (SqlException exc)
             {
                 cErr.SaveErrLog(exc.Message + ":" + "clsParamApp" + ":" + "GetParamUser");
-                strTmp = "";
+                strTmp = strDefValue;
+            }
+            finally
+            {
+                if (oRead != null) oRead.Close();
             }
 
             return strTmp;
@@ -167,6 +168,7 @@ namespace LatheCncScaner
             // Starts as false, so an empty result set from the procedure counts as a failure with
             // strErrDesc left untouched.
             bool bolRet = false;
+            SqlDataReader oRead = null;
 
             try
             {
@@ -178,7 +180,7 @@ namespace LatheCncScaner
                                                 intUserSign;
 
                 SqlCommand oCmd = new SqlCommand(strSQL, oConect.Connection);
-                SqlDataReader oRead = oCmd.ExecuteReader();
+                oRead = oCmd.ExecuteReader();
                 while (oRead.Read())
                 {
 
@@ -204,6 +206,10 @@ namespace LatheCncScaner
                 cErr.SaveErrLog(exc.Message + ":" + "clsParamApp" + ":" + "SavePlayEfectSong");
                 bolRet = false;
             }
+            finally
+            {
+                if (oRead != null) oRead.Close();
+            }
 
             return bolRet;
         }
@@ -228,6 +234,7 @@ namespace LatheCncScaner
                                        int intUserSign, ref string strErrDesc)
         {
             bool bolRet = false;
+            SqlDataReader oRead = null;
 
             try
             {
@@ -245,7 +252,7 @@ namespace LatheCncScaner
                                                     intUserSign;
 
                 SqlCommand oCmd = new SqlCommand(strSQL, oConect.Connection);
-                SqlDataReader oRead = oCmd.ExecuteReader();
+                oRead = oCmd.ExecuteReader();
                 while (oRead.Read())
                 {
 
@@ -269,6 +276,10 @@ namespace LatheCncScaner
 
                 cErr.SaveErrLog(exc.Message + ":" + "clsParamApp" + ":" + "SaveParamPortRS232");
                 bolRet = false;
+            }
+            finally
+            {
+                if (oRead != null) oRead.Close();
             }
 
             return bolRet;
@@ -294,13 +305,14 @@ namespace LatheCncScaner
             // Stays false when no row comes back or Err is nonzero, and in that case every ref
             // argument keeps the value the caller passed in.
             bool bolRet = false;
+            SqlDataReader oRead = null;
 
             try
             {
                 string strSQL = "exec jop_cnc_get_param_rs232 " + intUserSign;
 
                 SqlCommand oCmd = new SqlCommand(strSQL, oConect.Connection);
-                SqlDataReader oRead = oCmd.ExecuteReader();
+                oRead = oCmd.ExecuteReader();
                 while (oRead.Read())
                 {
 
@@ -332,6 +344,10 @@ namespace LatheCncScaner
                 cErr.SaveErrLog(exc.Message + ":" + "clsParamApp" + ":" + "GetParamRs232");
                 bolRet = false;
             }
+            finally
+            {
+                if (oRead != null) oRead.Close();
+            }
 
             return bolRet;
         }
@@ -352,6 +368,7 @@ namespace LatheCncScaner
                                     string strUserName, string strUserActive, int intLatheNum, int intUserSignChange, ref string strErrDesc)
         {
             bool bolRet = false;
+            SqlDataReader oRead = null;
 
             try
             {
@@ -367,7 +384,7 @@ namespace LatheCncScaner
                                                 intUserSignChange;
 
                 SqlCommand oCmd = new SqlCommand(strSQL, oConect.Connection);
-                SqlDataReader oRead = oCmd.ExecuteReader();
+                oRead = oCmd.ExecuteReader();
                 while (oRead.Read())
                 {
 
@@ -393,6 +410,10 @@ namespace LatheCncScaner
                 // Err column, propagate to the caller.
                 cErr.SaveErrLog(exc.Message + ":" + "clsParamApp" + ":" + "SaveParamUserApp");
                 bolRet = false;
+            }
+            finally
+            {
+                if (oRead != null) oRead.Close();
             }
 
             return bolRet;

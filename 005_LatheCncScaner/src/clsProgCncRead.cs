@@ -34,6 +34,7 @@ namespace LatheCncScaner
                       string strCreateFrom, int intLatheNumAdd, ref int intProgNumNew, ref string strErrDesc)
         {
             bool blnReturn = true;
+            SqlDataReader dr = null;
             try
             {
                 // Text values go in as SQL parameters with null mapped to DBNull. Integers are
@@ -55,7 +56,7 @@ namespace LatheCncScaner
                 cmd.Parameters.AddWithValue("@Active", (object)strActive ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@FileDisk", (object)strFileDisk ?? DBNull.Value);
                 cmd.Parameters.AddWithValue("@CreateFrom", (object)strCreateFrom ?? DBNull.Value);
-                SqlDataReader dr = cmd.ExecuteReader();
+                dr = cmd.ExecuteReader();
                 // Every returned row overwrites the result, so with several rows the last row
                 // decides the outcome. If no row comes back, the method returns true without
                 // setting intProgNumNew, which keeps the caller's -1.
@@ -78,7 +79,9 @@ namespace LatheCncScaner
             catch (Exception exp)
             {
                 blnReturn = false;
+                strErrDesc = exp.Message;
                 cErr.SaveErrLog(exp.Message + ":SaveProgram:" + CLASS_NAME);
+                if (dr != null) dr.Close();
             }
             return blnReturn;
         }

@@ -395,8 +395,8 @@ namespace LatheCncScaner
             {
                 strCalc = strFirst[0].Substring(strFirst[0].Length - i - 1, 1);
                 // Grouping stops after 18 integer digits; a longer integer part gets no further
-                // spaces.
-                if (i == 3 || i == 6 || i == 9 || i == 12 || i == 15)
+                // spaces. A leading minus sign is not a digit and gets no space before it.
+                if ((i == 3 || i == 6 || i == 9 || i == 12 || i == 15) && strCalc != "-")
                 {
                     strWrite.Add(" ");
                 }
@@ -460,8 +460,8 @@ namespace LatheCncScaner
         }
 
         /// <summary>
-        /// Integer-only variant with thousands spacing; Convert.ToInt32 rounds halves to even and
-        /// throws above Int32 range. Non-numeric input returns an empty string.
+        /// Integer-only variant with thousands spacing; a decimal part is rounded, halves to even,
+        /// and values above Int32 range throw. Non-numeric input returns an empty string.
         /// </summary>
         public string ConvertQuantitySimply(string strQuantityValue)
         {
@@ -472,11 +472,11 @@ namespace LatheCncScaner
             List<string> strWrite = new List<string>();
             if (IsNumeric(strQuantityValue))
             {
-                strQuantity = Convert.ToInt32(strQuantityValue).ToString();
+                strQuantity = Convert.ToInt32(Convert.ToDouble(strQuantityValue)).ToString();
                 for (int i = 0; i < strQuantity.Length; i++)
                 {
                     strCalc = strQuantity.Substring(strQuantity.Length - i - 1, 1);
-                    if (i == 3 || i == 6 || i == 9 || i == 12 || i == 15)
+                    if ((i == 3 || i == 6 || i == 9 || i == 12 || i == 15) && strCalc != "-")
                     {
                         strWrite.Add(" ");
                     }
@@ -546,14 +546,7 @@ namespace LatheCncScaner
                     {
 
                         strAppend = strFullNamePath.Substring(strFullNamePath.LastIndexOf(".") + 1);
-                        // Names of four characters or fewer, such as "a.tx", return an empty name
-                        // even though the extension is still set.
-                        if (strFullNamePath.Length > 4)
-                        {
-
-                            strRet = strFullNamePath.Substring(0, strFullNamePath.LastIndexOf("."));
-
-                        }
+                        strRet = strFullNamePath.Substring(0, strFullNamePath.LastIndexOf("."));
                     }
                 }
             }
@@ -568,8 +561,9 @@ namespace LatheCncScaner
         }
 
         /// <summary>
-        /// intStart is one-based: start 3 with length 2 on "ABCDEF" gives "CD". A length of zero or
-        /// less takes the rest of the code from intStart.
+        /// intStart is one-based: start 3 with length 2 on "ABCDEF" gives "CD"; a range past the end
+        /// gives the characters that are there. A length of zero or less takes the rest of the code
+        /// from intStart.
         /// </summary>
         public string GetBarCodeRate(string strBarCode, int intStart, int intLen)
         {
@@ -579,20 +573,20 @@ namespace LatheCncScaner
             {
                 if (intLen > 0)
                 {
-                    if (intStart < strBarCode.Length)
+                    if (intStart <= strBarCode.Length)
                     {
-                        strRetBarCode = strBarCode.Substring(intStart - 1, intLen);
+                        strRetBarCode = strBarCode.Substring(intStart - 1, Math.Min(intLen, strBarCode.Length - intStart + 1));
                     }
                 }
                 else
                 {
-                    if (strBarCode.Length > intStart)
+                    if (strBarCode.Length >= intStart)
                     {
                         strRetBarCode = strBarCode.Substring(intStart - 1);
                     }
                     else
                     {
-                        strRetBarCode = strBarCode;
+                        strRetBarCode = "";
                     }
 
                 }

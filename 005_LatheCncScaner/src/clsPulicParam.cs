@@ -157,6 +157,14 @@ namespace LatheCncScaner
                     {
                         strDataBaseName = clsCr.EcryptString(strArray[1], ref err_num);
                     }
+                    if (strArray[0] == "UserSAP")
+                    {
+                        strUserSAP = clsCr.EcryptString(strArray[1], ref err_num);
+                    }
+                    if (strArray[0] == "PassSAP")
+                    {
+                        strPassSAP = clsCr.EcryptString(strArray[1], ref err_num);
+                    }
                 }
             }
             catch (Exception ex)
