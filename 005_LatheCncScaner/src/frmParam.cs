@@ -116,10 +116,8 @@ namespace LatheCncScaner
             string strUserName = "";
             string strPassword = "";
             string strDataBaseName = "";
-            // GetParamFromFileToShow does not read the SAP lines, so these two keep the values
-            // frmMain read from the same file at start.
-            string strUserSAP = Convert.ToString(cPublicParam.UserSAP);
-            string strPassSAP = Convert.ToString(cPublicParam.PassSAP);
+            string strUserSAP = "";
+            string strPassSAP = "";
             string strIntrVal = "";
             cPublicParam.GetParamFromFileToShow(clsPublicVariables.gstrAppFileConnect, cPublicParam.FileParamName, ref strServerName, ref strUserName, ref strPassword,
                 ref strDataBaseName, ref strUserSAP, ref strPassSAP, ref strIntrVal);
