@@ -93,8 +93,11 @@ namespace Tests
                     Ui.Run(() => Tool(form, "TolBtnSerch"), dialog => PickItem(dialog, "FP020068030030051904"));
                     Assert.Equal("Tuleja FP 68x30x30", Ui.Get<Label>(form, "lblItemNameDat").Text);
                     Assert.Equal(2, list.Items.Count);
+                    list.Items[1].Selected = true;
                     Tool(form, "TolBtnFirst");
                     Assert.Equal("FP020045025020041102", code.Text);
+                    Tool(form, "TolBtnEdit");
+                    Assert.Equal("Brak wybranego programu do edycji", message.Text);
                     Tool(form, "TolBtnBack");
                     Assert.Equal("To jest pierwszy indeks kartoteki", message.Text);
                     Assert.Equal("FP020045025020041102", code.Text);

@@ -38,6 +38,12 @@ namespace Tests
                     Ui.Click(form, "btnSave_Click");
                     Assert.Equal("Program został zapisany poprawnie", Ui.Get<Label>(form, "lblMessage").Text);
                     Assert.Equal(strProg + "\r\n", Demo.Sql("select ProgText from jop_adn_item_cnc_prog where ItemCode = @ItemCode", new SqlParameter("@ItemCode", ItemCode)));
+
+                    // The next program read, saved with no item searched for, is not put under the last one's item.
+                    Push(strProg);
+                    Ui.Click(form, "btnReadProg_Click");
+                    Ui.Click(form, "btnSave_Click");
+                    Assert.Equal(1, Convert.ToInt32(Demo.Sql("select count(*) from jop_adn_item_cnc_prog where ItemCode = @ItemCode", new SqlParameter("@ItemCode", ItemCode))));
                 }
                 finally { Demo.Sql("delete from jop_adn_item_cnc_prog where ItemCode = @ItemCode", new SqlParameter("@ItemCode", ItemCode)); }
 

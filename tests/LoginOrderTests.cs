@@ -139,6 +139,31 @@ namespace Tests
         }
 
         [Fact]
+        public void KeypadTakesTypedQuantityLikeACommandAndAKeyAfterTheMinuteTurned()
+        {
+            Form write = OpenWrite();
+            frmProgCncWrite.mdblQuantityTrue = frmProgCncWrite.mdblQuantityFalse = 0;
+            Scan(write, "14011471");
+            int intKeypad = 0;
+            Ui.Run(() => Ui.Click(write, "btnAkceptAddProd_Click"), form =>
+            {
+                if (!(form is frmQuantity))
+                    Ui.Click(form, "btn_ENTER_Click");
+                else if (++intKeypad == 1)
+                    Type(form, "1210\r");
+                else
+                {
+                    // The last key came 20 s before this minute began: the gap crosses the minute's turn.
+                    DateTime dtmLastKey = DateTime.Now;
+                    dtmLastKey = dtmLastKey.AddTicks(-(dtmLastKey.Ticks % TimeSpan.TicksPerMinute)).AddSeconds(-20);
+                    form.GetType().GetField("mlngTimeMilSec", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, dtmLastKey.Ticks / TimeSpan.TicksPerMillisecond);
+                    Type(form, "5\r");
+                }
+            });
+            Assert.Equal(new[] { 1210.0, 5.0 }, new[] { frmProgCncWrite.mdblQuantityTrue, frmProgCncWrite.mdblQuantityFalse });
+        }
+
+        [Fact]
         public void KeypadRefusesForeignCodeAndEmptyEntryZeroesBothQuantities()
         {
             Form write = OpenWrite();
@@ -231,10 +256,9 @@ namespace Tests
         }
 
         /// <summary>Keys typed by hand into the hidden scan box after a pause, slower than the scanner
-        /// (gintTimeWaitNextCharScanMilSec), away from the turn of a minute where frmQuantity's clock wraps.</summary>
+        /// (gintTimeWaitNextCharScanMilSec).</summary>
         static void Type(Form form, string strKeys, int intWait = 150)
         {
-            while (DateTime.Now.Second == 59 || DateTime.Now.Second == 0) Thread.Sleep(100);
             Thread.Sleep(150);
             foreach (char c in strKeys)
             {

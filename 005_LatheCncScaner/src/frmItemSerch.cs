@@ -14,7 +14,7 @@ namespace LatheCncScaner
         clsFormObjectFillFunction cFillFun;
         clsAppIni cAppIni;
         bool mblnFormLoad;
-        int minColSerch = 0;//Indeks elemu listy w którym przyszukujemy.
+        int minColSerch = -1;//Indeks elemu listy w którym przyszukujemy.
         int mintEmplNum;
         TextBox moTxtItemCode;//do wpisywania
         public frmItemSerch()
@@ -99,7 +99,7 @@ namespace LatheCncScaner
             // A saved column index wins over whatever header currently shows the marker: all
             // markers are cleared first, so the loop below finds none and iIndex stays at
             // minColSerch.
-            if (minColSerch > 0)
+            if (minColSerch >= 0)
             {
                 for (int i = 0; i < lstItemCodeSerch.Columns.Count; i++)
                 {

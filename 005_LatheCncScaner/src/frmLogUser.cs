@@ -460,7 +460,7 @@ namespace LatheCncScaner
 			{
 				ScanBarCode(mstrBarCode);
 				mstrBarCode        ="";
-				blnStartScan       =true;
+				blnStartScan       =false;
 				timTimerScan.Enabled       =false;
 				prgScanStatus.Value    =0;
 				mintProgressScan       =0;

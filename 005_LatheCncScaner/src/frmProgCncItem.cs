@@ -150,6 +150,7 @@ namespace LatheCncScaner {
 
         public void FillGrid() {
             lstProgCnc.Clear();
+            mintItemsRowSelect = -1;
             string strSqlGetFillGrid;
             bool blnOnlyFirstItem;
             
@@ -186,6 +187,7 @@ namespace LatheCncScaner {
                 fSerchItem.SetFatherFormNum(this.Name.ToString());
                 clsOpenFormParam.AddMcolObjectForm(fSerchItem, fSerchItem.Name);
                 fSerchItem.ShowDialog();
+                fSerchItem.Dispose();
 
                 // The search dialog writes the chosen code into txtItemCode (given through
                 // SetObjectItemsForm), so the code is read only after ShowDialog returns.
@@ -208,6 +210,7 @@ namespace LatheCncScaner {
                             fProgItemDetal.SetStartFormItem(mstrItemCode, intProgNum, strProgFileName, mstrStatusForm);
                             fProgItemDetal.SetObjectFatherForm(this);
                             fProgItemDetal.ShowDialog();
+                            fProgItemDetal.Dispose();
                         }
                     }
                     TolBtnEdit.Enabled = true;
@@ -241,7 +244,7 @@ namespace LatheCncScaner {
             if (e.X > 3 && e.X < (intColumnsWidth - intWidthlengthTAB)) {
                 // The row index comes from ItemSelectionChanged, which also fires on deselection,
                 // so it can still point at a row that is no longer selected. It is reset to -1
-                // only by Add.
+                // whenever FillGrid reloads the list.
                 if (mintItemsRowSelect >= 0) {
 
                     mstrStatusForm = "Show";
@@ -261,6 +264,7 @@ namespace LatheCncScaner {
                         fProgItemDetal.SetTopFormMain(ofrmMain.Top);
                         fProgItemDetal.SetObjectFatherForm(this);
                         fProgItemDetal.ShowDialog();
+                        fProgItemDetal.Dispose();
                     }
                 }
             }
@@ -295,6 +299,7 @@ namespace LatheCncScaner {
                             fProgItemDetal.SetStartFormItem(mstrItemCode, intProgNum, strProgFileName, mstrStatusForm);
                             fProgItemDetal.SetObjectFatherForm(this);
                             fProgItemDetal.ShowDialog();
+                            fProgItemDetal.Dispose();
                         }
 
                     } else {

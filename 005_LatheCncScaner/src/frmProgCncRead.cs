@@ -594,6 +594,7 @@ namespace LatheCncScaner
 
         private void ClearDataOnForm()
         {
+            mstrItemCode = "";
             txtItemCode.Text = "";
             lblItemCodeDat.Text = "";
             lblItemNameDat.Text = "";
@@ -663,6 +664,7 @@ namespace LatheCncScaner
                 cParam.AddMcolObjectForm(ofrmItemSerch, ofrmItemSerch.Name);
 
                 ofrmItemSerch.ShowDialog();
+                ofrmItemSerch.Dispose();
 
                 // The search dialog writes the chosen code into txtItemCode. The labels and
                 // mstrItemCode change only if clsItem finds a name for that code.
@@ -731,8 +733,8 @@ namespace LatheCncScaner
                 {
                     txtProgCnc.Height = 340;
                     frmDataReadProgram.Visible = true;
-                    // ClearDataOnForm empties the item code, description and note from any earlier
-                    // program, but leaves the two flag check boxes and mstrItemCode as they were.
+                    // ClearDataOnForm empties the item code (mstrItemCode too), description and note
+                    // from any earlier program, but leaves the two flag check boxes as they were.
                     ClearDataOnForm();
                 }
                 else

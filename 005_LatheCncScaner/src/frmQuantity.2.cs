@@ -55,8 +55,8 @@ namespace LatheCncScaner
 		
 
 		/// <summary>
-		/// Digits gathered from key codes 48-57 since the last Enter; a scanner sends its code as
-		/// such a burst ending with Enter.
+		/// Digits gathered from key codes 48-57 since the last Enter or slow key; a scanner sends
+		/// its code as such a burst ending with Enter.
 		/// </summary>
 		string mstrBarCode = "";
 		int mintProgressScan = 0;
@@ -70,10 +70,10 @@ namespace LatheCncScaner
 		string mstrOptionQty = "";
 		string mstrOperation = "+";
 		/// <summary>
-		/// Milliseconds within the current minute (Second * 1000 + Millisecond) at the last
-		/// accepted key, used to tell scanner bursts from human typing.
+		/// Milliseconds of the clock's full time (DateTime.Now.Ticks / TicksPerMillisecond) at the
+		/// last accepted key, used to tell scanner bursts from human typing.
 		/// </summary>
-		int mintTimeMilSec = 0;
+		long mlngTimeMilSec = 0;
 		/// <summary>
 		/// The display text from before the scanner's first digit landed in it; ScanBarCode
 		/// restores it so scanned codes don't stay in the value.
@@ -608,8 +608,8 @@ namespace LatheCncScaner
 		private void btn_ENTER_Click(object sender, System.EventArgs e)
 		{
 			// Commas and spaces are stripped only for this check; the value stored comes from the
-			// raw text. Non-numeric or empty input zeroes both quantities and still closes the
-			// form.
+			// raw text, read as a number and rounded to a whole one. Non-numeric or empty input
+			// zeroes both quantities and still closes the form.
 			if (cSQL.IsNumeric(txtQuantityShow.Text.Replace(",","").Replace(" ",""))) 
 			{
 				switch(mstrTypeQuantity)
@@ -618,10 +618,10 @@ namespace LatheCncScaner
 						switch(mstrOptionQty)
 						{
 							case "QtyTrue":																											
-								mFormProdOrder.QuantityTrue = System.Convert.ToInt32(cSQL.ConvertPrice(txtQuantityShow.Text));
+								mFormProdOrder.QuantityTrue = System.Convert.ToInt32(System.Convert.ToDouble(cSQL.ConvertPrice(txtQuantityShow.Text)));
 								break;
 							case "QtyFalse":
-								mFormProdOrder.QuantityFalse= System.Convert.ToInt32(cSQL.ConvertPrice(txtQuantityShow.Text));
+								mFormProdOrder.QuantityFalse= System.Convert.ToInt32(System.Convert.ToDouble(cSQL.ConvertPrice(txtQuantityShow.Text)));
 								break;
 						}
 						// Operation is written only for the "Price" and "Number" types; any other
@@ -632,10 +632,10 @@ namespace LatheCncScaner
 						switch(mstrOptionQty)
 						{
 							case "QtyTrue":																											
-								mFormProdOrder.QuantityTrue = System.Convert.ToInt32(txtQuantityShow.Text);
+								mFormProdOrder.QuantityTrue = System.Convert.ToInt32(System.Convert.ToDouble(txtQuantityShow.Text));
 								break;
 							case "QtyFalse":
-								mFormProdOrder.QuantityFalse= System.Convert.ToInt32(txtQuantityShow.Text);
+								mFormProdOrder.QuantityFalse= System.Convert.ToInt32(System.Convert.ToDouble(txtQuantityShow.Text));
 								break;
 						}
 						mFormProdOrder.Operation = btnOperation.Tag.ToString();
@@ -678,11 +678,9 @@ namespace LatheCncScaner
 			{
 				if (cSQL.IsNumeric(strKeyCode)) 
 				{
-					// The clock wraps each minute, e.g. last key at 59.990 s and this one at
-					// 00.010 s gives a negative gap, which counts as a fast key.
-					if ((DateTime.Now.Second * 1000 + DateTime.Now.Millisecond - mintTimeMilSec) < clsPublicVariables.gintTimeWaitNextCharScanMilSec)
+					if ((DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond - mlngTimeMilSec) < clsPublicVariables.gintTimeWaitNextCharScanMilSec)
 					{
-						mintTimeMilSec = DateTime.Now.Second * 1000 + DateTime.Now.Millisecond;
+						mlngTimeMilSec = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
 						string strTextBox ="";
 						strTextBox = txtQuantityShow.Text ;
 						// On the first fast key, the previous key already reached the display as a
@@ -707,21 +705,22 @@ namespace LatheCncScaner
 						// numpad 107/109 become "k"/"m", and numpad navigation codes with NumLock
 						// off become punctuation that frmQuantityKeyPressUser maps back to digits.
 						strChar = Convert.ToString((char)Convert.ToInt32(strKeyCode));
-						mintTimeMilSec = DateTime.Now.Second * 1000 + DateTime.Now.Millisecond;
+						mlngTimeMilSec = DateTime.Now.Ticks / TimeSpan.TicksPerMillisecond;
 						if (Convert.ToInt32(strKeyCode) == 13) 
 						{
 							blnEnterKeyDown = true;
 						}
 						else
 						{
+							mstrBarCode = "";
 							frmQuantityKeyPressUser(strChar);
 						}
 						txtScanBarCode.Select();
 					}
 				}
 			}
-			// Every digit key joins the buffer, whatever its speed, so the buffer also holds
-			// digits typed by hand.
+			// Every digit key joins the buffer; a slow key empties it first, so it holds only the
+			// scanner's burst and the slow key that began it, not digits typed by hand before.
 			if (strKeyCode != "13")
 			{
 				if (cSQL.IsNumeric(strKeyCode))
@@ -735,9 +734,9 @@ namespace LatheCncScaner
 					}
 				}
 			}			
-			// Enter ends the buffer only if a digit started it; then all scan state is reset so
-			// the next code starts clean.
-			if ((strKeyCode == "13") && (mblnStartScan == true))
+			// Enter ends the buffer if a digit started it or if it was typed by hand; then all
+			// scan state is reset so the next code starts clean.
+			if ((strKeyCode == "13") && (mblnStartScan == true || blnEnterKeyDown == true))
 			{
 				ScanBarCode(mstrBarCode);
 				mstrBarCode = "";
@@ -746,7 +745,7 @@ namespace LatheCncScaner
 				timTimerScan.Enabled = false;
 				prgScanStatus.Value = 0;
 				mintProgressScan = 0;
-				mintTimeMilSec = 0;
+				mlngTimeMilSec = 0;
 			}
 		}
 		/// <summary>
