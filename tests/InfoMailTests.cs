@@ -10,13 +10,16 @@ namespace Tests
 {
     /// <summary>The Info window's licence request key and the mails, sent to the SMTP stand-in
     /// (stubs/Smtp, started by tests/run.sh on 127.0.0.1:2525; Demo.InstallClient points the
-    /// program at it).</summary>
+    /// program at it). The stand-in sends EHLO's multi-line reply a line at a time.</summary>
     public class InfoMailTests
     {
         [Fact]
         public void LicenceRequestKeyIsSavedAndMailedWithItsFile()
         {
             Demo.InstallClient();
+            // an account of the stand-in (stubs/Smtp/accounts) whose password has capitals
+            new clsAppIni().SaveRejestrValue("MU", Demo.Encode("licencja@firma.test"));
+            new clsAppIni().SaveRejestrValue("MPS", Demo.Encode("Licencja.Demo7"));
             DateTime dtmStart = DateTime.Now;
             using (var form = new frmInfo())
             {

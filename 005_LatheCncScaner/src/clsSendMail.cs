@@ -173,6 +173,7 @@ namespace LatheCncScaner
         {
             bool blnRetVal = true;
             string sMsg = "";
+            this.ErrorNum = 0;
             // Create the mail message
             try
             {
@@ -193,12 +194,14 @@ namespace LatheCncScaner
                 if (this.ErrorNum != 0)
                 {
                     blnRetVal = false;
+                    intErrNum = this.ErrorNum;
                     strErrDesc = this.ErrorDesc;
                 }
             }
             catch (System.Exception ex)
             {
                 blnRetVal = false;
+                intErrNum = -1;
                 if (ex.Message == "No such host is known")
                 {
                     strErrDesc = "Błąd brak połączenia z portem SMPT:" + sMsg;
@@ -360,13 +363,13 @@ namespace LatheCncScaner
                             for (int i = 0; i < _atachment.Count; i++)
                             {
                                 mstrAtachFile = _atachment[i].ToString();
-                                string substr = mstrAtachFile.Substring(mstrAtachFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, mstrAtachFile.Length - mstrAtachFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 5);
+                                string substr = System.IO.Path.GetFileNameWithoutExtension(mstrAtachFile);
                                 string sub_file = mstrAtachFile.Substring(mstrAtachFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar) + 1, mstrAtachFile.Length - mstrAtachFile.LastIndexOf(System.IO.Path.DirectorySeparatorChar) - 1);
                                 string ext = mstrAtachFile.Substring(mstrAtachFile.LastIndexOf(".") + 1, mstrAtachFile.Length - mstrAtachFile.LastIndexOf(".") - 1);
                                 switch (ext)
                                 {
                                     case "zip":
-                                        ctype = "Text/XZipCompressed";
+                                        ctype = "application/zip";
                                         break;
                                     case "txt":
                                         ctype = "Text/Other";
@@ -500,7 +503,7 @@ namespace LatheCncScaner
         }
         private string ReadBuffer(NetworkStream ns)
         {						//'Read from the network stream
-            Byte[] bDataBuff = new Byte[1024];			//'Bytes array, need to convert to string for return
+            Byte[] bDataBuff = new Byte[1024];			//'Bytes array (grown as the reply needs), need to convert to string for return
             int i = 0;						//'For the loop
             int iTimeOut;					//'Time lapse since last read 
             int iByte;						//'Bytes read from stream while building array
@@ -525,8 +528,14 @@ namespace LatheCncScaner
                     mstrErrNum = -4;
                     throw new SmtpException("No response received from Smtp server.");
                 }
-                while ((i < bDataBuff.Length) && ns.DataAvailable)
-                {
+                while ((System.Environment.TickCount - iTimeOut) < 20000 && !System.Text.RegularExpressions.Regex.IsMatch(Encoding.ASCII.GetString(bDataBuff, 0, i), "(^|\n)[0-9]{3}( [^\n]*)?\r\n$"))
+                {   //'Read on, over several packets if need be, until the reply's last line "NNN text" (the lines before it read "NNN-text")
+                    if (!ns.DataAvailable)
+                    {
+                        System.Threading.Thread.Sleep(100);
+                        continue;
+                    }
+                    if (i == bDataBuff.Length) Array.Resize(ref bDataBuff, i * 2);
                     iByte = ns.ReadByte();
                     bDataBuff[i++] = (byte)iByte;
                 }
@@ -537,7 +546,7 @@ namespace LatheCncScaner
                 mstrErrNum = -5;
                 throw new SmtpException("Error receiving data from Smtp server.");
             }
-            return Encoding.ASCII.GetString(bDataBuff);
+            return Encoding.ASCII.GetString(bDataBuff, 0, i);
         }
 
         public MessageType EmailMessageType
@@ -581,6 +590,7 @@ namespace LatheCncScaner
         } catch (Exception ex) {
 	        mstrErrDesc = ex.Message + "MakeAtachmentOnFile:clsSendMail";
             mstrErrNum = -6;
+            lstAtachment.Add(new System.Collections.ArrayList());   //'keeps lstAtachment[i] on _atachment[i]
 	        return;
 	    }
         // If file opened OK, build the string from ASCII values
@@ -622,9 +632,10 @@ namespace LatheCncScaner
         public string FormatRFCDate(System.DateTime pubDate)
         {
 	        string sDatePart;
-	        sDatePart = "ddd, dd MMM yyyy HH:mm:ss";
+	        sDatePart = "ddd, dd MMM yyyy HH:mm:ss zzz";
         System.Globalization.CultureInfo enGB = new System.Globalization.CultureInfo("en-GB");
         string strRetVal = pubDate.ToString(sDatePart, enGB);
+        strRetVal = strRetVal.Remove(strRetVal.Length - 3, 1);   //'zone as +hhmm
         
 	    return strRetVal;
         }

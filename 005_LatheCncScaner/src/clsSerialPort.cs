@@ -52,6 +52,7 @@ namespace LatheCncScaner
 
             try
             {
+                if (serialport != null) serialport.Close();   //the port opened before is released first
                 serialport = new SerialPort();
                 if (!serialport.IsOpen)
                 {
@@ -69,11 +70,11 @@ namespace LatheCncScaner
 
                     switch (strBitStop)
                     {
-                        case "None": serialport.StopBits = StopBits.None; break;
+                        case "None": serialport.StopBits = StopBits.One; break;   //SerialPort refuses StopBits.None
                         case "One": serialport.StopBits = StopBits.One; break;
                         case "OnePointFive": serialport.StopBits = StopBits.OnePointFive; break;
                         case "Two": serialport.StopBits = StopBits.Two; break;
-                        default: serialport.StopBits = StopBits.None; break;
+                        default: serialport.StopBits = StopBits.One; break;
                     }
                     serialport.DataBits = intDataBits;
 
@@ -149,6 +150,7 @@ namespace LatheCncScaner
                                        ref string strErrDesc)
         {
             bool blnRetVal = false;
+            if (serialporttest != null) serialporttest.Close();   //the test port opened before is released first
             SerialPortTest = new SerialPort();
             try
             {
@@ -168,11 +170,11 @@ namespace LatheCncScaner
 
                     switch (strBitStop)
                     {
-                        case "None": serialporttest.StopBits = StopBits.None; break;
+                        case "None": serialporttest.StopBits = StopBits.One; break;   //SerialPort refuses StopBits.None
                         case "One": serialporttest.StopBits = StopBits.One; break;
                         case "OnePointFive": serialporttest.StopBits = StopBits.OnePointFive; break;
                         case "Two": serialporttest.StopBits = StopBits.Two; break;
-                        default: serialporttest.StopBits = StopBits.None; break;
+                        default: serialporttest.StopBits = StopBits.One; break;
                     }
                     serialporttest.DataBits = intDataBits;
 
@@ -378,6 +380,9 @@ namespace LatheCncScaner
                 strHeksstring = intDec.ToString("X");
                 intBitConvert = Convert.ToInt32(strHeksstring, 16);
                 strBitConvert = (char)intBitConvert;
+                //Polskie znaki: odwrotnie do TranslateWordSend
+                int intPl = "\u0086\u0091\u00A2\u008D\u0092\u00A4\u00A6\u00A7\u009E\u008F\u0090\u00A3\u0095\u009C\u00A5\u00A0\u00A1\u0098".IndexOf(strBitConvert);
+                if (intPl >= 0) strBitConvert = "ąęóćłńźżśĄĘÓĆŁŃŹŻŚ"[intPl];
                 lstWord.Add(strBitConvert.ToString());
             }
             for (int intIndexA = 0; intIndexA < lstWord.Count; intIndexA++)

@@ -649,9 +649,10 @@ namespace LatheCncScaner
                     // mail option then stays disabled.
                     if (intCSU < 1 || Convert.ToDateTime(strDateToday) > Convert.ToDateTime(strLDSU))
                     {
-                        // The user and password are lowercased both here and again when sending,
-                        // so the connection test and the real send use the same credentials.
-                        if (cSendMail.TestConnectToSmtp(strMU.ToLower(), strMS, Convert.ToInt32(strMP), strMPS.ToLower(), strMF))
+                        // The user is lowercased both here and again when sending, and the password
+                        // is used as stored, so the connection test and the real send use the same
+                        // credentials.
+                        if (cSendMail.TestConnectToSmtp(strMU.ToLower(), strMS, Convert.ToInt32(strMP), strMPS, strMF))
                         {
                             chkSendOnMail.Enabled = true;
                             //Get param
@@ -908,7 +909,7 @@ namespace LatheCncScaner
             }
             cSendMail.SMPTPort = mintMailSmtpPort;
             cSendMail.SMPTServer = mstrMailSmtp;
-            cSendMail.SMTPPass = mstrMailPassword.ToLower();
+            cSendMail.SMTPPass = mstrMailPassword;
             cSendMail.SMTPUser = mstrMailUser.ToLower();
             int intError = 0;
             string strDescription = "";
@@ -1019,7 +1020,7 @@ namespace LatheCncScaner
             }
             cSendMail.SMPTPort = mintMailSmtpPort;
             cSendMail.SMPTServer = mstrMailSmtp;
-            cSendMail.SMTPPass = mstrMailPassword.ToLower();
+            cSendMail.SMTPPass = mstrMailPassword;
             cSendMail.SMTPUser = mstrMailUser.ToLower();
             int intError = 0;
             string strDescription = "";

@@ -1,20 +1,25 @@
 #!/usr/bin/env python3
 # Stand-in for the SMTP server the program mails to (clsSendMail: usage and licence mails).
-# Plain SMTP on 127.0.0.1: 220 banner, EHLO/HELO, AUTH LOGIN (any user and password is accepted),
-# MAIL, RCPT, DATA, RSET, NOOP, QUIT. Each message received is kept as <folder>/<timestamp>-<n>.eml
-# (the DATA text, un-dot-stuffed). Nothing is relayed anywhere.
+# Plain SMTP on 127.0.0.1: 220 banner, EHLO/HELO, AUTH LOGIN, MAIL, RCPT, DATA, RSET, NOOP, QUIT.
+# AUTH LOGIN takes any user and password, except a user listed in the file "accounts" beside this
+# file ("user password" a line), who needs that password as a real server would. Each message
+# received is kept as <folder>/<timestamp>-<n>.eml (the DATA text, un-dot-stuffed). Nothing is
+# relayed anywhere.
 # Usage: python3 smtp_stub.py [port (default 2525)] [mail folder (default ./mail beside this file)]
-# clsSendMail.ReadBuffer reads once whatever has arrived, so every reply is sent in one write.
+# A multi-line reply (EHLO's) goes out a line at a time, as a real server's may arrive in several
+# packets.
 import base64
 import datetime
 import os
 import socketserver
 import sys
 import threading
+import time
 
 PORT = int(sys.argv[1]) if len(sys.argv) > 1 else 2525
 MAIL_DIR = sys.argv[2] if len(sys.argv) > 2 else os.path.join(os.path.dirname(os.path.abspath(__file__)), "mail")
 HOST = "127.0.0.1"
+ACCOUNTS = os.path.join(os.path.dirname(os.path.abspath(__file__)), "accounts")
 
 counter = 0
 counter_lock = threading.Lock()
@@ -37,10 +42,26 @@ def save_message(data):
     return path
 
 
+def account_password(user):
+    """The password a user listed in the accounts file needs; None for any other user."""
+    try:
+        with open(ACCOUNTS, encoding="utf-8") as f:
+            for line in f:
+                parts = line.split()
+                if len(parts) == 2 and parts[0] == user:
+                    return parts[1]
+    except OSError:
+        pass
+    return None
+
+
 class SmtpHandler(socketserver.StreamRequestHandler):
     def reply(self, text):
-        self.wfile.write(text.encode("ascii"))
-        self.wfile.flush()
+        for i, line in enumerate(text.split("\r\n")[:-1]):
+            if i > 0:
+                time.sleep(0.05)
+            self.wfile.write((line + "\r\n").encode("ascii"))
+            self.wfile.flush()
 
     def read_line(self):
         line = self.rfile.readline()
@@ -89,8 +110,14 @@ class SmtpHandler(socketserver.StreamRequestHandler):
                         break
                     try:
                         user_text = base64.b64decode(user).decode("latin-1")
+                        password_text = base64.b64decode(password).decode("latin-1")
                     except Exception:
-                        user_text = "?"
+                        user_text = password_text = "?"
+                    expected = account_password(user_text)
+                    if expected is not None and password_text != expected:
+                        log(peer + " AUTH LOGIN user=" + user_text + " wrong password")
+                        self.reply("535 Authentication credentials invalid\r\n")
+                        continue
                     log(peer + " AUTH LOGIN user=" + user_text)
                     self.reply("235 Authentication successful\r\n")
                 elif cmd == "MAIL":
