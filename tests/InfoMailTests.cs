@@ -17,9 +17,7 @@ namespace Tests
         public void LicenceRequestKeyIsSavedAndMailedWithItsFile()
         {
             Demo.InstallClient();
-            // an account of the stand-in (stubs/Smtp/accounts) whose password has capitals
-            new clsAppIni().SaveRejestrValue("MU", Demo.Encode("licencja@firma.test"));
-            new clsAppIni().SaveRejestrValue("MPS", Demo.Encode("Licencja.Demo7"));
+            UseAccountWithCapitals();
             DateTime dtmStart = DateTime.Now;
             using (var form = new frmInfo())
             {
@@ -63,6 +61,7 @@ namespace Tests
         public void ThirdStartMailsTheUsage()
         {
             Demo.InstallClient();
+            UseAccountWithCapitals();
             new clsAppIni().SaveRejestrValue("Count", "2");
             DateTime dtmStart = DateTime.Now;
             string strHardwareKey;
@@ -76,6 +75,13 @@ namespace Tests
             string strBody = MailsSince(dtmStart).Select(m => Base64After(m, "Content-transfer-encoding")).Single(b => b.StartsWith("Count:3\r\n"));
             Assert.Contains("Key:" + strHardwareKey + "\r\n", strBody);
             Assert.Contains("Komputer:" + System.Net.Dns.GetHostName() + "\r\n", strBody);
+        }
+
+        /// <summary>An account of the stand-in (stubs/Smtp/accounts) whose password has capitals.</summary>
+        private static void UseAccountWithCapitals()
+        {
+            new clsAppIni().SaveRejestrValue("MU", Demo.Encode("licencja@firma.test"));
+            new clsAppIni().SaveRejestrValue("MPS", Demo.Encode("Licencja.Demo7"));
         }
 
         private static void Fill(frmInfo form, string strName, string strNip, string strEmail, string strPhone)

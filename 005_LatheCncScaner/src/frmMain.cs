@@ -750,7 +750,7 @@ namespace LatheCncScaner
                 //Test połączenia z seerwerem smpt 
                 if (!((strMailUser == "" || strMailServer == "" || strMailPort == "" || strMailPass == "" || strMailFrom == "" || strMailTo == "" || (strMailAdditional1 == "" && strMailAdditional2 == "" && strMailAdditional3 == ""))))
                 {
-                    if ((cMail.TestConnectToSmtp(strMailUser.ToLower(), strMailServer, Convert.ToInt32(strMailPort), strMailPass.ToLower(), strMailFrom)))
+                    if ((cMail.TestConnectToSmtp(strMailUser.ToLower(), strMailServer, Convert.ToInt32(strMailPort), strMailPass, strMailFrom)))
                     {
                         //ustawianie parametrów e-mail
                         //dodatkowe adresy
@@ -778,7 +778,7 @@ namespace LatheCncScaner
                         //SMPT server
                         cMail.SMPTPort = Convert.ToInt32(strMailPort);
                         cMail.SMPTServer = strMailServer;
-                        cMail.SMTPPass = strMailPass.ToLower();
+                        cMail.SMTPPass = strMailPass;
                         cMail.SMTPUser = strMailUser.ToLower();
                         int intResultErr = 0;
                         string strResultErr = "";
