@@ -26,14 +26,17 @@ namespace Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!form.Modal || !form.Visible || !seen.Add(form)) continue;
+                    if (!form.Modal || !form.Visible) continue;
+                    bool first = seen.Add(form);
                     FieldInfo text = form.GetType().GetField("msgbox_text", ALL);
                     if (text != null)
                     {
-                        messages.Add((string)text.GetValue(form));
+                        // closed again on each tick it stays up: a Close too early is lost
+                        if (first) messages.Add((string)text.GetValue(form));
                         if (answer == DialogResult.None) form.Close();
                         else form.DialogResult = answer;
                     }
+                    else if (!first) continue;
                     else if (onForm != null) onForm(form);
                     else form.Close();
                 }
