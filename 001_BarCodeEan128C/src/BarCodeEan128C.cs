@@ -37,7 +37,7 @@ namespace BarCodeEan128C
     [Guid("A6CCC5D7-6437-49FC-B219-A49DB855BDB3")]
     [ClassInterface(ClassInterfaceType.None)]
     [ComSourceInterfaces("BarCodeEan128C.__PicBox\0\0")]
-    [TypeLibType((short) 32)]
+    [TypeLibType(TypeLibTypeFlags.FControl)]
     [ComImport]
     public class PicBoxClass : _PicBox, PicBox, __PicBox_Event
     {
@@ -154,7 +154,7 @@ namespace BarCodeEan128C
     /// inserted.
     /// </summary>
     [Guid("68E13815-EBC6-4334-AE59-ACF87DD95C43")]
-    [TypeLibType((short) 4304)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FDual | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface _PicBox
     {
@@ -270,7 +270,7 @@ namespace BarCodeEan128C
     /// </summary>
     [Guid("2D74815D-64B5-4ED4-B9B6-1025457AC419")]
     [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
-    [TypeLibType((short) 4240)]
+    [TypeLibType(TypeLibTypeFlags.FHidden | TypeLibTypeFlags.FNonExtensible | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface __PicBox
     {
@@ -281,7 +281,7 @@ namespace BarCodeEan128C
     /// component's connection point.
     /// </summary>
     [ComEventInterface(typeof(__PicBox), typeof(__PicBox_EventProvider))]
-    [TypeLibType((short) 16)]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public interface __PicBox_Event
     {
@@ -315,11 +315,11 @@ namespace BarCodeEan128C
             // The byte array is the interface ID of the component's outgoing event interface, laid
             // out in Guid byte order. FindConnectionPoint only succeeds if it matches the ID the
             // component publishes, so this must not be edited separately from the event interface.
-            Guid riid = new Guid(new byte[] { 0x5d, 0x81, 0x74, 0x2d, 0xb5, 100, 0xd4, 0x4e, 0xb9, 0xb6, 0x10, 0x25, 0x45, 0x7a, 0xc4, 0x19 });
+            Guid riid = new Guid(new byte[] { 0x5d, 0x81, 0x74, 0x2d, 0xb5, 0x64, 0xd4, 0x4e, 0xb9, 0xb6, 0x10, 0x25, 0x45, 0x7a, 0xc4, 0x19 });
             // The connection point comes back through an out parameter. If the component does not
             // expose this interface, the call fails with a COM error instead of returning null.
             this.m_ConnectionPointContainer.FindConnectionPoint(ref riid, out ppCP);
-            this.m_ConnectionPoint = (IConnectionPoint) ppCP;
+            this.m_ConnectionPoint = ppCP;
             this.m_aEventSinkHelpers = new ArrayList();
         }
 
