@@ -310,16 +310,14 @@ namespace AxBarCodeEan128C
     {
       if (ocx == null)
         throw new AxHost.InvalidActiveXStateException("PicBoxSaveBitmapWertical", AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool retVal = ocx.PicBoxSaveBitmapWertical(ref pic, strPathFile);
-      return retVal;
+      return ocx.PicBoxSaveBitmapWertical(ref pic, strPathFile);
     }
 
     public virtual bool PicBoxSaveBitmapHorizontal(ref object pic, string strPathFile)
     {
       if (ocx == null)
         throw new AxHost.InvalidActiveXStateException("PicBoxSaveBitmapHorizontal", AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool retVal = ocx.PicBoxSaveBitmapHorizontal(ref pic, strPathFile);
-      return retVal;
+      return ocx.PicBoxSaveBitmapHorizontal(ref pic, strPathFile);
     }
 
     /// <summary>
@@ -330,8 +328,7 @@ namespace AxBarCodeEan128C
     {
       if (ocx == null)
         throw new AxHost.InvalidActiveXStateException("PicBoxMakeBarCodeEan128C", AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool retVal = ocx.PicBoxMakeBarCodeEan128C(opicBarCode, strCodeString, dblBeginX, dblBeginY, dblHeight, dblWidth, intFontSize, ref blnFontBoold, dblWspSizeHeight, dblWspSizeWidth, blnOrntHorizontal, blnDescCodeBar);
-      return retVal;
+      return ocx.PicBoxMakeBarCodeEan128C(opicBarCode, strCodeString, dblBeginX, dblBeginY, dblHeight, dblWidth, intFontSize, ref blnFontBoold, dblWspSizeHeight, dblWspSizeWidth, blnOrntHorizontal, blnDescCodeBar);
     }
 
     /// <summary>
@@ -341,8 +338,7 @@ namespace AxBarCodeEan128C
     {
       if (ocx == null)
         throw new AxHost.InvalidActiveXStateException("PicBoxDeleteBitmap", AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool retVal = ocx.PicBoxDeleteBitmap(strPathFile);
-      return retVal;
+      return ocx.PicBoxDeleteBitmap(strPathFile);
     }
 
     /// <summary>
@@ -353,8 +349,7 @@ namespace AxBarCodeEan128C
     {
       if (ocx == null)
         throw new AxHost.InvalidActiveXStateException("PicBoxMakeBarCodeEan128CWertical", AxHost.ActiveXInvokeKind.MethodInvoke);
-      bool retVal = ocx.PicBoxMakeBarCodeEan128CWertical(opicBarCode, strCodeString, dblBeginX, dblBeginY, dblHeight, dblWidth, intFontSize, ref blnFontBoold, dblWspSizeHeight, dblWspSizeWidth, blnOrntHorizontal, blnDescCodeBar);
-      return retVal;
+      return ocx.PicBoxMakeBarCodeEan128CWertical(opicBarCode, strCodeString, dblBeginX, dblBeginY, dblHeight, dblWidth, intFontSize, ref blnFontBoold, dblWspSizeHeight, dblWspSizeWidth, blnOrntHorizontal, blnDescCodeBar);
     }
 
   }
