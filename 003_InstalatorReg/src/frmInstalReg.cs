@@ -296,8 +296,7 @@ namespace InstalatorReg
                 {
                     for (int index = 0; index < strPatchFileLocalSplit.Length; ++index)
                     {
-                        string s1 = strPatchFileLocalSplit[index];
-                        strFolderPathLocal = strFolderPathLocal + s1 + "\\";
+                        strFolderPathLocal = strFolderPathLocal + strPatchFileLocalSplit[index] + "\\";
 
                         // Segment 0 is the drive, such as "C:\", which always exists and is not
                         // created.
@@ -318,10 +317,10 @@ namespace InstalatorReg
 
                 }
 		    }
-		    catch (Exception ex1)
+		    catch (Exception ex)
 		    {
 		        bErrStatus = false;
-		        cErr.SaveErrLog(ex1.Message + ":CreateFolderPathLocal");
+		        cErr.SaveErrLog(ex.Message + ":CreateFolderPathLocal");
 		    }
 		    return bErrStatus;
 		}
