@@ -23,8 +23,8 @@ namespace InstalatorReg
             
             string appPath = Application.ExecutablePath;
             string startPath = Application.StartupPath;
-            int strPostion = appPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
-            appPath = appPath.Substring(0, strPostion) + "\\ErrLog.ini";
+            int intPosition = appPath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
+            appPath = appPath.Substring(0, intPosition) + "\\ErrLog.ini";
             FileSystemObject fso = new FileSystemObject();
             TextStream ff;
             ff = fso.OpenTextFile(appPath, IOMode.ForAppending, true, Tristate.TristateFalse);
