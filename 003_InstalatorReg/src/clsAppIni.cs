@@ -32,7 +32,7 @@ namespace InstalatorReg
         public string GetRejestrValue(string strKeyReg)
         {
             // Returns "" when the key or the value is missing, so callers never receive null.
-            string GetRejestrValueResult = "";
+            string strReturn = "";
             RegistryKey key;
             // An empty machine name opens the local current-user hive.
             RegistryKey baseReference = Registry.CurrentUser;
@@ -41,14 +41,14 @@ namespace InstalatorReg
        
             if (key != null)
             {
-                GetRejestrValueResult = (string)key.GetValue(strKeyReg);
+                strReturn = (string)key.GetValue(strKeyReg);
                 key.Close();
             }
-            if (GetRejestrValueResult == null)
+            if (strReturn == null)
             {
-                GetRejestrValueResult = "";
+                strReturn = "";
             }
-            return GetRejestrValueResult;
+            return strReturn;
         }
         #endregion
 
