@@ -135,7 +135,7 @@ namespace InstalatorReg
                 if (this.FileExist(strPathName, strFileName))
                 {
                     // TristateFalse opens the file as ASCII, so Unicode text is not decoded.
-                    ff = fso.OpenTextFile((strPathNameFile), Scripting.IOMode.ForReading, false, Scripting.Tristate.TristateFalse);
+                    ff = fso.OpenTextFile(strPathNameFile, Scripting.IOMode.ForReading, false, Scripting.Tristate.TristateFalse);
 
                     while (!ff.AtEndOfStream)
                     {
@@ -347,11 +347,11 @@ namespace InstalatorReg
                 {
                     // Each entry is name, creation time, size in bytes, and base64 content filled
                     // in below.
-                    string[] s = { fi.Name.ToString(), fi.CreationTime.ToString(), fi.Length.ToString(), ""};
+                    string[] s = { fi.Name, fi.CreationTime.ToString(), fi.Length.ToString(), ""};
 
                     // Every listed file is read in full even under "dif" when it will be dropped,
                     // and one unreadable file aborts the whole listing with false.
-                    System.IO.FileStream fstream = new System.IO.FileStream(fi.FullName.ToString(), FileMode.Open, FileAccess.Read);
+                    System.IO.FileStream fstream = new System.IO.FileStream(fi.FullName, FileMode.Open, FileAccess.Read);
                     byteData = new byte[fstream.Length];
                     fstream.Read(byteData, 0, (int)fstream.Length);
                     s[3] = Convert.ToBase64String(byteData);
