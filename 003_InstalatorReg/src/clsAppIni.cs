@@ -34,7 +34,6 @@ namespace InstalatorReg
             // Returns "" when the key or the value is missing, so callers never receive null.
             string strReturn = "";
             RegistryKey key;
-            // An empty machine name opens the local current-user hive.
             RegistryKey baseReference = Registry.CurrentUser;
             string path = "Software\\Ralnomex\\LatheCncScaner";
             key = baseReference.OpenSubKey(path);
