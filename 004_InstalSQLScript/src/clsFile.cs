@@ -101,7 +101,7 @@ namespace InstalSQLScript
                 {
                     // Opened as ASCII (TristateFalse), so a Unicode script such as one written by
                     // SavaFile reads back as raw bytes, not text.
-                    objTs = (TextStream)objFs.OpenTextFile(strPath, IOMode.ForReading, false, Tristate.TristateFalse);
+                    objTs = objFs.OpenTextFile(strPath, IOMode.ForReading, false, Tristate.TristateFalse);
                     
                     while (objTs.AtEndOfStream == false)
                     {
@@ -328,7 +328,7 @@ namespace InstalSQLScript
                 if (FileExist(strPathName, strFileName) == true)
                 {
                     //Metemos el contenido de archivo en la cadena
-                    objTs = (TextStream)objFs.OpenTextFile(strPath, IOMode.ForReading, false, Tristate.TristateUseDefault);
+                    objTs = objFs.OpenTextFile(strPath, IOMode.ForReading, false, Tristate.TristateUseDefault);
                     // ReadAll consumes the whole stream, so this loop runs at most once; an empty
                     // file leaves the result as "".
                     while (objTs.AtEndOfStream == false)
