@@ -61,16 +61,6 @@ namespace InstalSQLScript
             const string CONST_GSTR_CONFIGURATION_DATABASEDECRYPT = "DataBaseDecrypt.ini";
             // Strong encryption is always on; the assignment overrides the false set above.
             blnStrongCryptData = true;
-            string strConfigurationCrypt = CONST_GSTR_CONFIGURATION_CRYPT;
-            string strConfigurationData = CONST_GSTR_CONFIGURATION_DATA;
-            string strConfigurationDataCrypt = CONST_GSTR_CONFIGURATION_DATACRYPT;
-            string strConfigurationDataDecrypt = CONST_GSTR_CONFIGURATION_DATADECRYPT;
-            string strConfigurationConfirm = CONST_GSTR_CONFIGURATION_CONFIRM;
-            string strConfigurationConfirmCrypt = CONST_GSTR_CONFIGURATION_CONFIRMCRYPT;
-            string strConfigurationConfirmDecrypt = CONST_GSTR_CONFIGURATION_CONFIRMDECRYPT;
-            string strConfigurationDataBase = CONST_GSTR_CONFIGURATION_DATABASE;
-            string strConfigurationDataBaseCrypt = CONST_GSTR_CONFIGURATION_DATABASECRYPT;
-            string strConfigurationDataBaseDecrypt = CONST_GSTR_CONFIGURATION_DATABASEDECRYPT;
 
             string strProgramTitle = "Zarządzanie programami obrabiarki CNC - Demo";
             this.Text = "Instalacja: " + strProgramTitle;
@@ -85,9 +75,9 @@ namespace InstalSQLScript
             lblInicjacjaInfo.Visible    = false;
             clsPublicVariable cPublicVariable = new clsPublicVariable();
             cPublicVariable.SetParamPatchAplication(Application.StartupPath, blnFlagCrypt, blnStrongCryptData,
-                strConfigurationCrypt, strConfigurationData, strConfigurationDataCrypt, strConfigurationDataDecrypt,
-                strConfigurationConfirm, strConfigurationConfirmCrypt, strConfigurationConfirmDecrypt,
-                strConfigurationDataBase, strConfigurationDataBaseCrypt, strConfigurationDataBaseDecrypt);
+                CONST_GSTR_CONFIGURATION_CRYPT, CONST_GSTR_CONFIGURATION_DATA, CONST_GSTR_CONFIGURATION_DATACRYPT, CONST_GSTR_CONFIGURATION_DATADECRYPT,
+                CONST_GSTR_CONFIGURATION_CONFIRM, CONST_GSTR_CONFIGURATION_CONFIRMCRYPT, CONST_GSTR_CONFIGURATION_CONFIRMDECRYPT,
+                CONST_GSTR_CONFIGURATION_DATABASE, CONST_GSTR_CONFIGURATION_DATABASECRYPT, CONST_GSTR_CONFIGURATION_DATABASEDECRYPT);
             // The encrypt and decrypt buttons are shown only in debug mode.
             if (clsPublicVariable.gblnDebug == true)
             {
@@ -124,7 +114,7 @@ namespace InstalSQLScript
                         {
                             for (int i = 0; i < lstDataBaseList.Count; i++)
                             {
-                                dtcDataBase.Items.Add(lstDataBaseList[i].ToString());
+                                dtcDataBase.Items.Add(lstDataBaseList[i]);
                             }
                         }
                     }
@@ -172,12 +162,12 @@ namespace InstalSQLScript
             {
                 clsConnect cConnect = new clsConnect();
                 //tworzenie bazy danych demo
-                string strDataBaseCrypt = "RENVARIA_DEMO_" + cSQL.Right(DateTime.Now.Year.ToString(), 2) + cSQL.Right("0" + DateTime.Now.Month.ToString(), 2) + cSQL.Right("0" + DateTime.Now.Day.ToString(), 2);
-                if (CreateDataBaseDemo(strDataBaseCrypt) == true)
+                string strDataBaseDemo = "RENVARIA_DEMO_" + cSQL.Right(DateTime.Now.Year.ToString(), 2) + cSQL.Right("0" + DateTime.Now.Month.ToString(), 2) + cSQL.Right("0" + DateTime.Now.Day.ToString(), 2);
+                if (CreateDataBaseDemo(strDataBaseDemo) == true)
                 {
                     // The confirmation and data scripts run against the newly created demo
                     // database, not the one picked in the combo box.
-                    if (cConnect.ConnectToDataBase(cmbSerwer.Text.Trim(), strDataBaseCrypt, txtLogin.Text.Trim(), txtPassword.Text.Trim()) == true)
+                    if (cConnect.ConnectToDataBase(cmbSerwer.Text.Trim(), strDataBaseDemo, txtLogin.Text.Trim(), txtPassword.Text.Trim()) == true)
                     {
                         //seryjna konfirmacja
                         if (ConfirmInstalSQLScript() == true)
