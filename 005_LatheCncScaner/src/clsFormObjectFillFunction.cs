@@ -182,7 +182,7 @@ namespace LatheCncScaner
                 }
 
                 int intNumPositionLp = 0;
-                int Cnt = Convert.ToInt32(dt.Rows.Count);
+                int Cnt = dt.Rows.Count;
 
                 foreach (DataRow dtRow in dt.Rows)
                 {
@@ -313,7 +313,7 @@ namespace LatheCncScaner
         {
 
             int intRowCount = oListView.Items.Count;
-            int blnLpWidth = 32;
+            int intLpWidth = 32;
             int intAdditionalWidth = 0;
 
             if (intRowCount > 0)
@@ -322,7 +322,7 @@ namespace LatheCncScaner
                 {
                     if (oListView.SmallImageList == null)
                     {
-                        blnLpWidth = 30;
+                        intLpWidth = 30;
                     }
 
                     if (oListView.Columns[0].Text == "Lp.")
@@ -331,7 +331,7 @@ namespace LatheCncScaner
                     }
 
 
-                    int intWidthFirstColumn = blnLpWidth + ((intRowCount.ToString().Length - 1) * 5) +
+                    int intWidthFirstColumn = intLpWidth + ((intRowCount.ToString().Length - 1) * 5) +
                         intAdditionalWidth;
                     oListView.Columns[0].Width = intWidthFirstColumn;
                 }
