@@ -51,7 +51,7 @@ namespace LatheCncScaner
             for (int i = 0; i < mcolObjectsForm.Count; i++)
             {
                 object[] aobjItem = new object[2];
-                aobjItem = (object[])mcolObjectsForm[i];
+                aobjItem = mcolObjectsForm[i];
 
                 // The comparison is by exact, case-sensitive string, and the first matching entry
                 // wins; null is returned when no form with that UID is registered.
@@ -81,7 +81,7 @@ namespace LatheCncScaner
             for (int i = 0; i < mcolObjectsForm.Count; i++)
             {
                 object[] aobjItem = new object[2];
-                aobjItem = (object[])mcolObjectsForm[i];
+                aobjItem = mcolObjectsForm[i];
 
                 if (aobjItem[1].ToString() == oFormUID)
                 {
