@@ -41,10 +41,10 @@ namespace LatheCncScaner
                 // concatenated straight into the exec string, so a negative program number such as
                 // -1 appears as "-1".
                 string strSQL = "exec jop_adn_item_cnc_save "
-                    + "@Operation,@ItemCode," + Convert.ToInt32(intProgNum) + "," + Convert.ToInt32(intProgLathe) + ",@ProgText,"
+                    + "@Operation,@ItemCode," + intProgNum + "," + intProgLathe + ",@ProgText,"
                     + "@ProgDesc,@ProgNote,@ProgDef,@Active,@FileDisk,"
-                    + Convert.ToInt32(intUserSign) + ","
-                    + "@CreateFrom," + Convert.ToInt32(intLatheNumAdd);
+                    + intUserSign + ","
+                    + "@CreateFrom," + intLatheNumAdd;
                 
                 SqlCommand cmd = new SqlCommand(strSQL, oConect.Connection);
                 cmd.Parameters.AddWithValue("@Operation", (object)strOperation ?? DBNull.Value);
@@ -65,7 +65,7 @@ namespace LatheCncScaner
                     //-- wg err ---
                     if (Convert.ToInt32(dr["Err"].ToString()) != 0)
                     {
-                        strErrDesc = Convert.ToString(dr["ErrDesc"].ToString());
+                        strErrDesc = dr["ErrDesc"].ToString();
                         blnReturn = false;
                     }
                     else

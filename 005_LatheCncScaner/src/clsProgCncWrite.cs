@@ -45,8 +45,8 @@ namespace LatheCncScaner
 
                 // Only the item code is sent as a parameter; the three numbers are concatenated
                 // into the command text, in the order program number, lathe, user.
-                strSQL = "exec jop_cnc_prog_getdata @ItemCode," + Convert.ToInt32(intProgNum) + "," + intLatheNum.ToString() + ","
-                        + Convert.ToInt32(intUserSign);
+                strSQL = "exec jop_cnc_prog_getdata @ItemCode," + intProgNum + "," + intLatheNum.ToString() + ","
+                        + intUserSign;
 
                 sqlComm = new SqlCommand(strSQL, oConect.Connection);
                 sqlComm.Parameters.AddWithValue("@ItemCode", (object)strItemCode ?? DBNull.Value);
@@ -59,20 +59,20 @@ namespace LatheCncScaner
                     // decides the result.
                     if (Convert.ToInt32(sqlDrdr["Err"].ToString()) != 0)
                     {
-                        strErrDesc = Convert.ToString(sqlDrdr["ErrDesc"].ToString());
+                        strErrDesc = sqlDrdr["ErrDesc"].ToString();
                         blnIsOk = false;
                     }
                     else
                     {
-                        strProgText = Convert.ToString(sqlDrdr["ProgText"].ToString());
-                        strProgDesc = Convert.ToString(sqlDrdr["ProgDesc"].ToString());
-                        strProgNote = Convert.ToString(sqlDrdr["ProgNote"].ToString());
-                        strProgDef = Convert.ToString(sqlDrdr["ProgDef"].ToString());
-                        strProgDate = Convert.ToString(sqlDrdr["ProgDate"].ToString());
+                        strProgText = sqlDrdr["ProgText"].ToString();
+                        strProgDesc = sqlDrdr["ProgDesc"].ToString();
+                        strProgNote = sqlDrdr["ProgNote"].ToString();
+                        strProgDef = sqlDrdr["ProgDef"].ToString();
+                        strProgDate = sqlDrdr["ProgDate"].ToString();
                         // ProgNumDef must not be DBNull, or Convert.ToInt32 throws an
                         // InvalidCastException, which is not caught here.
                         intProgNumDef = Convert.ToInt32(sqlDrdr["ProgNumDef"]);
-                        strActive = Convert.ToString(sqlDrdr["Active"].ToString());
+                        strActive = sqlDrdr["Active"].ToString();
 
                         blnIsOk = true;
                     }
