@@ -167,20 +167,20 @@ namespace LatheCncScaner
         public string FormatSAPDate(string strDateTime)
         {
             string strRet;
-            int intRet;
+            int intYear;
             int intMonth, intDay;
 
             DateTime dtDate = Convert.ToDateTime(strDateTime);
 
-            intRet = dtDate.Year;
+            intYear = dtDate.Year;
             intMonth = dtDate.Month;
             intDay = dtDate.Day;
 
             // Keeps the last two year digits; the padding on the next line restores a leading
             // zero, so year 2005 becomes 5 and then "05".
-            intRet = Convert.ToInt32(Right(intRet.ToString(), 2));
+            intYear = Convert.ToInt32(Right(intYear.ToString(), 2));
             strRet = Right("0" + intDay.ToString(), 2) + "/" + Right("0" + intMonth.ToString(), 2)
-            + "/" + Right("0" + intRet.ToString(), 2);
+            + "/" + Right("0" + intYear.ToString(), 2);
 
             return strRet;
         }
