@@ -29,7 +29,7 @@ namespace LatheCncScaner
         private string mstrMime_Version = "";												
 
         private string mstrErrDesc = "";
-        private int mstrErrNum = 0;	
+        private int mintErrNum = 0;	
 
         private MessageType _emailMessageType = MessageType.Text;
         private System.Collections.ArrayList _strLine = null;
@@ -165,8 +165,8 @@ namespace LatheCncScaner
 
         public int ErrorNum
         { 
-            get { return this.mstrErrNum; } 
-            set { this.mstrErrNum = value; }
+            get { return this.mintErrNum; } 
+            set { this.mintErrNum = value; }
         }
 
         public bool SendMail(ref int intErrNum, ref string strErrDesc)
@@ -425,7 +425,7 @@ namespace LatheCncScaner
                     strErrDesc = ex.Message + ":" + srlErr + ":SendEmail-clsSendMail";
                     blnRetVal = false;
                     mstrErrDesc = strErrDesc;
-                    mstrErrNum = -1;
+                    mintErrNum = -1;
                 }
             }
             return blnRetVal;
@@ -483,7 +483,7 @@ namespace LatheCncScaner
             catch (Exception)
             {
                 mstrErrDesc = "GetSmtpResponse:clsSendMail";
-                mstrErrNum = -2;
+                mintErrNum = -2;
             }
             return intRetVal;				//'Return SMTP code for switching in SendEmail
         }
@@ -497,7 +497,7 @@ namespace LatheCncScaner
             catch (System.IO.IOException ex)
             {
                 mstrErrDesc = ex.Message + "WriteBuffer:clsSendMail : Error sending data to Smtp server.";
-                mstrErrNum = -3;
+                mintErrNum = -3;
                 throw new SmtpException("Error sending data to Smtp server.");
             }
         }
@@ -525,7 +525,7 @@ namespace LatheCncScaner
                 if (!ns.DataAvailable)
                 {
                     mstrErrDesc = "ReadBuffer:clsSendMail : No response received from Smtp server.";
-                    mstrErrNum = -4;
+                    mintErrNum = -4;
                     throw new SmtpException("No response received from Smtp server.");
                 }
                 while ((System.Environment.TickCount - iTimeOut) < 20000 && !System.Text.RegularExpressions.Regex.IsMatch(Encoding.ASCII.GetString(bDataBuff, 0, i), "(^|\n)[0-9]{3}( [^\n]*)?\r\n$"))
@@ -543,7 +543,7 @@ namespace LatheCncScaner
             catch (System.IO.IOException ex)
             { //'An exception occured while receiving data
                 mstrErrDesc = ex.Message + "ReadBuffer:clsSendMail : Error receiving data from Smtp server.";
-                mstrErrNum = -5;
+                mintErrNum = -5;
                 throw new SmtpException("Error receiving data from Smtp server.");
             }
             return Encoding.ASCII.GetString(bDataBuff, 0, i);
@@ -589,7 +589,7 @@ namespace LatheCncScaner
 	        objStream.Close();
         } catch (Exception ex) {
 	        mstrErrDesc = ex.Message + "MakeAtachmentOnFile:clsSendMail";
-            mstrErrNum = -6;
+            mintErrNum = -6;
             lstAtachment.Add(new System.Collections.ArrayList());   //'keeps lstAtachment[i] on _atachment[i]
 	        return;
 	    }
@@ -603,7 +603,7 @@ namespace LatheCncScaner
         catch (System.ArgumentNullException ex)
         {
 	        mstrErrDesc = ex.Message + "MakeAtachmentOnFile:clsSendMail:Binary data array is null.";
-            mstrErrNum = -7;
+            mintErrNum = -7;
 	        return;
         }
 
