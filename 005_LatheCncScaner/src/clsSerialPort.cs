@@ -371,7 +371,7 @@ namespace LatheCncScaner
         {
             int intDec = 0;
             int intBitConvert = 0;
-            char strBitConvert = 'X';
+            char charBitConvert = 'X';
             string strHeksstring = "";
             List<string> lstWord = new List<string>();
             for (int intIndexAll = 0; intIndexAll < bteComBuffer.Length; intIndexAll++)
@@ -379,11 +379,11 @@ namespace LatheCncScaner
                 intDec = bteComBuffer[intIndexAll];
                 strHeksstring = intDec.ToString("X");
                 intBitConvert = Convert.ToInt32(strHeksstring, 16);
-                strBitConvert = (char)intBitConvert;
+                charBitConvert = (char)intBitConvert;
                 //Polskie znaki: odwrotnie do TranslateWordSend
-                int intPl = "\u0086\u0091\u00A2\u008D\u0092\u00A4\u00A6\u00A7\u009E\u008F\u0090\u00A3\u0095\u009C\u00A5\u00A0\u00A1\u0098".IndexOf(strBitConvert);
-                if (intPl >= 0) strBitConvert = "ąęóćłńźżśĄĘÓĆŁŃŹŻŚ"[intPl];
-                lstWord.Add(strBitConvert.ToString());
+                int intPl = "\u0086\u0091\u00A2\u008D\u0092\u00A4\u00A6\u00A7\u009E\u008F\u0090\u00A3\u0095\u009C\u00A5\u00A0\u00A1\u0098".IndexOf(charBitConvert);
+                if (intPl >= 0) charBitConvert = "ąęóćłńźżśĄĘÓĆŁŃŹŻŚ"[intPl];
+                lstWord.Add(charBitConvert.ToString());
             }
             for (int intIndexA = 0; intIndexA < lstWord.Count; intIndexA++)
             {
@@ -398,7 +398,7 @@ namespace LatheCncScaner
             foreach (char c in asciiString)
             {
                 int tmp = c;
-                hex += String.Format("{0:x2}", (uint)System.Convert.ToUInt32(tmp.ToString()));
+                hex += String.Format("{0:x2}", System.Convert.ToUInt32(tmp.ToString()));
             }
             return hex;
         }
@@ -406,8 +406,7 @@ namespace LatheCncScaner
         public static int ToDecimal(string bin)
         {
             long i = Convert.ToInt64(bin, 2);
-            int num = (int)i;
-            return num;
+            return (int)i;
         }
 
         public static string Hex2Bin20(string s)
