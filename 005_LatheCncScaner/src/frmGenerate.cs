@@ -706,15 +706,15 @@ namespace LatheCncScaner
 
             if (lngShowID > 0)
             {
-                String strUserNameAndSurname = "";
-                String strUserKod = "";
+                String strUserLog = "";
+                String strUserName = "";
                 String strUserBarCode = "";
-                String strUserHider = "N";
+                String strUserActive = "N";
                 String strBarCode = "";
                 String strFilePatch = "";
 
                 // Sprawdz poprawnosc danych
-                if (cGenerate.GetUserData(lngShowID, ref strUserNameAndSurname, ref strUserKod, ref strUserBarCode, ref strUserHider))
+                if (cGenerate.GetUserData(lngShowID, ref strUserLog, ref strUserName, ref strUserBarCode, ref strUserActive))
                 { 
                     // Employee code: last two year digits, a literal '1', the last two digits of
                     // the zero-padded id, the stored code, then "10". Example: year 2024, id 7,
@@ -725,7 +725,7 @@ namespace LatheCncScaner
 
                     // Wyswietlanie kodu kreskowego i odczytanych danych z bazy
                     lblShowBarCode.Text = strBarCode;
-                    lblUserName.Text = strUserNameAndSurname + " - " + strUserKod;
+                    lblUserName.Text = strUserLog + " - " + strUserName;
 
                     picShowBarCode.Image = null;
                     picShowBarCode.Tag = null;
@@ -853,12 +853,12 @@ namespace LatheCncScaner
             {
                 String strServiceName = "";
                 String strServiceKod = "";
-                String strServiceBarCode = "";
+                String strServiceDesc = "";
                 String strBarCode = "";
                 String strFilePatch = "";
 
                 // Sprawdz poprawnosc danych
-                if (cGenerate.GetServiceData(lngShowID, ref strServiceKod, ref strServiceName, ref strServiceBarCode))
+                if (cGenerate.GetServiceData(lngShowID, ref strServiceKod, ref strServiceName, ref strServiceDesc))
                 {
                     // Operation code: last two year digits followed by whatever GetBarCodeRate
                     // returns for the stored code with arguments 3 and 0. Unlike the employee code
