@@ -529,16 +529,16 @@ namespace LatheCncScaner
             picBoxBarCode.Left = 10;
             picBoxBarCode.Top = 100;            
 
-            double ldblHeight = 32.0;
-            int lintDevice = 17;
-            double ldblRate = 20.0;
+            double ldblWspSizeHeight = 32.0;
+            int lintWspSizeWidth = 17;
+            double ldblHeight = 20.0;
             int lintDensity = 1;
-            short sintWertical = 6;
+            short sintFontSize = 6;
 
             // The height combo overrides the 20.0 default above. Convert.ToInt32 throws on empty
             // text, so the combo must be filled by SetParamBarCodeShow before this runs; both
             // accept paths fill it through the menu handlers first.
-            ldblRate = Convert.ToInt32(cmbHeight.Text);
+            ldblHeight = Convert.ToInt32(cmbHeight.Text);
 
             if (chkDensity.Checked) { lintDensity = 2; }
 
@@ -559,14 +559,14 @@ namespace LatheCncScaner
             String strStorePatchHorizontal = "";
             String strStorePatchVertical = "";
             object vntDuto = null;
-            bool blnDeleteFile = false;
+            bool blnOrntHorizontal = false;
 
-            blnDeleteFile = true;
+            blnOrntHorizontal = true;
 
             // The save below only runs if the ActiveX control drew the code. The vertical bitmap
             // is saved regardless of this result, so it can come from an earlier drawing when this
             // call fails.
-            if (picBoxBarCode.PicBoxMakeBarCodeEan128CWertical(picBoxBarCode, strBarCode, 10, 5, ldblRate, lintDensity, sintWertical, ref blnFontBoold, ldblHeight, lintDevice, blnDeleteFile, blnDescOnBarCode))
+            if (picBoxBarCode.PicBoxMakeBarCodeEan128CWertical(picBoxBarCode, strBarCode, 10, 5, ldblHeight, lintDensity, sintFontSize, ref blnFontBoold, ldblWspSizeHeight, lintWspSizeWidth, blnOrntHorizontal, blnDescOnBarCode))
             { 
                 // Zmienne dozwolonej funkcji drukowania                      
                 strStorePatchHorizontal = strFilePatchSave + "\\" + strBarCode + "H.bmp";
