@@ -229,8 +229,7 @@ namespace LatheCncScaner
 
         private void lstItemCodeSerch_KeyDown(object sender, KeyEventArgs e)
         {
-            // 13 is the Enter key.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 AkceptItemCode();
             }
