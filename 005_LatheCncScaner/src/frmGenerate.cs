@@ -610,7 +610,7 @@ namespace LatheCncScaner
                     // Ustawiamy obraz tylko do odczytu
                     oPicShowBarCodeHor.Load(strStorePatchHorizontal.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     // Zapamietuje obiekt w PictureBox
-                    oPicShowBarCodeHor.Tag = strStorePatchHorizontal.ToString();
+                    oPicShowBarCodeHor.Tag = strStorePatchHorizontal;
                 }
             }
 	    }
