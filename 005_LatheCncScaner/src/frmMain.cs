@@ -474,8 +474,7 @@ namespace LatheCncScaner
             else
             {
                 //jezeli otawrta to przerzucamy na pierwszy plan
-                object obj = cFormParam.GetFormOPenObject("frmGenerate");
-                cForm = (frmGenerate)obj;
+                cForm = (frmGenerate)cFormParam.GetFormOPenObject("frmGenerate");
                 cForm.BringToFront();
             }
         }
@@ -496,8 +495,7 @@ namespace LatheCncScaner
                 cForm.Show();
             }
             //jezeli otawrta to przerzucamy na pierwszy plan
-            object obj = cFormParam.GetFormOPenObject("frmLogUser");
-            cForm = (frmLogUser)obj;
+            cForm = (frmLogUser)cFormParam.GetFormOPenObject("frmLogUser");
             cForm.BringToFront();
             cFormParam.FormOnFrontUse = "frmLogUser";
             cForm.ShowMessage(strMessage, true, 2);
@@ -528,8 +526,7 @@ namespace LatheCncScaner
             else
             {
                 //jezeli otawrta to przerzucamy na pierwszy plan
-                object obj = cFormParam.GetFormOPenObject("frmProgCncWrite");
-                cForm = (frmProgCncWrite)obj;
+                cForm = (frmProgCncWrite)cFormParam.GetFormOPenObject("frmProgCncWrite");
                 cForm.BringToFront();
                 cFormParam.FormOnFrontUse = "frmProgCncWrite";
                 cForm.ShowMessage(strMesage, true, 2);
@@ -540,8 +537,7 @@ namespace LatheCncScaner
             frmProgCncWrite cForm = new frmProgCncWrite();
             if (!(cFormParam.CheckOpenFormNameObject(cForm.Name)))
             {
-                object obj = cFormParam.GetFormOPenObject("frmProgCncWrite");
-                cForm = (frmProgCncWrite)obj;
+                cForm = (frmProgCncWrite)cFormParam.GetFormOPenObject("frmProgCncWrite");
                 cForm.Close();
             }
         }
@@ -564,8 +560,7 @@ namespace LatheCncScaner
             else
             {
                 //jezeli otawrta to przerzucamy na pierwszy plan
-                object obj = cFormParam.GetFormOPenObject("frmProgCncRead");
-                cForm = (frmProgCncRead)obj;
+                cForm = (frmProgCncRead)cFormParam.GetFormOPenObject("frmProgCncRead");
                 cForm.BringToFront();
                 cFormParam.FormOnFrontUse = "frmProgCncRead";
                 cForm.ShowMessage(strMesage, true, 2);
@@ -576,8 +571,7 @@ namespace LatheCncScaner
             frmProgCncRead cForm = new frmProgCncRead();
             if (!(cFormParam.CheckOpenFormNameObject(cForm.Name)))
             {
-                object obj = cFormParam.GetFormOPenObject("frmProgCncRead");
-                cForm = (frmProgCncRead)obj;
+                cForm = (frmProgCncRead)cFormParam.GetFormOPenObject("frmProgCncRead");
                 cForm.Close();
             }
         }
@@ -601,8 +595,7 @@ namespace LatheCncScaner
             else
             {
                 //jezeli otawrta to przerzucamy na pierwszy plan
-                object obj = cFormParam.GetFormOPenObject("frmProgCncItem");
-                cForm = (frmProgCncItem)obj;
+                cForm = (frmProgCncItem)cFormParam.GetFormOPenObject("frmProgCncItem");
                 cForm.BringToFront();
                 cFormParam.FormOnFrontUse = "frmProgCncItem";
                 cForm.ShowMessage(strMesage, true, 2);
@@ -613,8 +606,7 @@ namespace LatheCncScaner
             frmProgCncItem cForm = new frmProgCncItem();
             if (!(cFormParam.CheckOpenFormNameObject(cForm.Name)))
             {
-                object obj = cFormParam.GetFormOPenObject("frmProgCncItem");
-                cForm = (frmProgCncItem)obj;
+                cForm = (frmProgCncItem)cFormParam.GetFormOPenObject("frmProgCncItem");
                 cForm.Close();
             }
         }
