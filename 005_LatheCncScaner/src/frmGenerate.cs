@@ -558,7 +558,7 @@ namespace LatheCncScaner
             // Zmienne dozwolonej funkcji drukowania                      
             String strStorePatchHorizontal = "";
             String strStorePatchVertical = "";
-            object vntDuto = null;
+            object vntPicBox = null;
             bool blnOrntHorizontal = false;
 
             blnOrntHorizontal = true;
@@ -573,8 +573,8 @@ namespace LatheCncScaner
 
                 // The save call takes the control by ref as an object, so the control is boxed
                 // into this variable each time before the call.
-                vntDuto = picBoxBarCode;
-                if (picBoxBarCode.PicBoxSaveBitmapHorizontal(ref vntDuto, strStorePatchHorizontal))
+                vntPicBox = picBoxBarCode;
+                if (picBoxBarCode.PicBoxSaveBitmapHorizontal(ref vntPicBox, strStorePatchHorizontal))
                 {
                     if (blnDeleteBitmapHor)
                     {
@@ -588,8 +588,8 @@ namespace LatheCncScaner
             // Zmienne dozwolonej funkcji drukowania                      
             strStorePatchVertical = strFilePatchSave + "\\" + strBarCode + "W.bmp";
 
-            vntDuto = picBoxBarCode;
-            if (picBoxBarCode.PicBoxSaveBitmapWertical(ref vntDuto, strStorePatchVertical))
+            vntPicBox = picBoxBarCode;
+            if (picBoxBarCode.PicBoxSaveBitmapWertical(ref vntPicBox, strStorePatchVertical))
             {
                 if (blnDeleteBitmapWer)
                 {
