@@ -268,11 +268,11 @@ namespace LatheCncScaner
         private bool SetServiceBarCodeList()
         {
             bool blnResult = true;
-            var ArtValue = new List<string[]>();
-            if (cMain.GetServiceListBarCode(ref ArtValue))
+            var lstServiceBarCode = new List<string[]>();
+            if (cMain.GetServiceListBarCode(ref lstServiceBarCode))
             {
                 var paulicVar = new clsPublicVariables();
-                paulicVar.SetServiceBarCode(ref ArtValue);
+                paulicVar.SetServiceBarCode(ref lstServiceBarCode);
             }
             return blnResult;
         }
