@@ -529,16 +529,16 @@ namespace LatheCncScaner
             picBoxBarCode.Left = 10;
             picBoxBarCode.Top = 100;            
 
-            double ldblHeight = 32.0;
-            int lintDevice = 17;
-            double ldblRate = 20.0;
+            double ldblWspSizeHeight = 32.0;
+            int lintWspSizeWidth = 17;
+            double ldblHeight = 20.0;
             int lintDensity = 1;
-            short sintWertical = 6;
+            short sintFontSize = 6;
 
             // The height combo overrides the 20.0 default above. Convert.ToInt32 throws on empty
             // text, so the combo must be filled by SetParamBarCodeShow before this runs; both
             // accept paths fill it through the menu handlers first.
-            ldblRate = Convert.ToInt32(cmbHeight.Text);
+            ldblHeight = Convert.ToInt32(cmbHeight.Text);
 
             if (chkDensity.Checked) { lintDensity = 2; }
 
@@ -558,23 +558,23 @@ namespace LatheCncScaner
             // Zmienne dozwolonej funkcji drukowania                      
             String strStorePatchHorizontal = "";
             String strStorePatchVertical = "";
-            object vntDuto = null;
-            bool blnDeleteFile = false;
+            object vntPicBox = null;
+            bool blnOrntHorizontal = false;
 
-            blnDeleteFile = true;
+            blnOrntHorizontal = true;
 
             // The save below only runs if the ActiveX control drew the code. The vertical bitmap
             // is saved regardless of this result, so it can come from an earlier drawing when this
             // call fails.
-            if (picBoxBarCode.PicBoxMakeBarCodeEan128CWertical(picBoxBarCode, strBarCode, 10, 5, ldblRate, lintDensity, sintWertical, ref blnFontBoold, ldblHeight, lintDevice, blnDeleteFile, blnDescOnBarCode))
+            if (picBoxBarCode.PicBoxMakeBarCodeEan128CWertical(picBoxBarCode, strBarCode, 10, 5, ldblHeight, lintDensity, sintFontSize, ref blnFontBoold, ldblWspSizeHeight, lintWspSizeWidth, blnOrntHorizontal, blnDescOnBarCode))
             { 
                 // Zmienne dozwolonej funkcji drukowania                      
                 strStorePatchHorizontal = strFilePatchSave + "\\" + strBarCode + "H.bmp";
 
                 // The save call takes the control by ref as an object, so the control is boxed
                 // into this variable each time before the call.
-                vntDuto = picBoxBarCode;
-                if (picBoxBarCode.PicBoxSaveBitmapHorizontal(ref vntDuto, strStorePatchHorizontal))
+                vntPicBox = picBoxBarCode;
+                if (picBoxBarCode.PicBoxSaveBitmapHorizontal(ref vntPicBox, strStorePatchHorizontal))
                 {
                     if (blnDeleteBitmapHor)
                     {
@@ -588,8 +588,8 @@ namespace LatheCncScaner
             // Zmienne dozwolonej funkcji drukowania                      
             strStorePatchVertical = strFilePatchSave + "\\" + strBarCode + "W.bmp";
 
-            vntDuto = picBoxBarCode;
-            if (picBoxBarCode.PicBoxSaveBitmapWertical(ref vntDuto, strStorePatchVertical))
+            vntPicBox = picBoxBarCode;
+            if (picBoxBarCode.PicBoxSaveBitmapWertical(ref vntPicBox, strStorePatchVertical))
             {
                 if (blnDeleteBitmapWer)
                 {
@@ -610,7 +610,7 @@ namespace LatheCncScaner
                     // Ustawiamy obraz tylko do odczytu
                     oPicShowBarCodeHor.Load(strStorePatchHorizontal.Replace('\\', System.IO.Path.DirectorySeparatorChar));
                     // Zapamietuje obiekt w PictureBox
-                    oPicShowBarCodeHor.Tag = strStorePatchHorizontal.ToString();
+                    oPicShowBarCodeHor.Tag = strStorePatchHorizontal;
                 }
             }
 	    }
@@ -706,15 +706,15 @@ namespace LatheCncScaner
 
             if (lngShowID > 0)
             {
-                String strUserNameAndSurname = "";
-                String strUserKod = "";
+                String strUserLog = "";
+                String strUserName = "";
                 String strUserBarCode = "";
-                String strUserHider = "N";
+                String strUserActive = "N";
                 String strBarCode = "";
                 String strFilePatch = "";
 
                 // Sprawdz poprawnosc danych
-                if (cGenerate.GetUserData(lngShowID, ref strUserNameAndSurname, ref strUserKod, ref strUserBarCode, ref strUserHider))
+                if (cGenerate.GetUserData(lngShowID, ref strUserLog, ref strUserName, ref strUserBarCode, ref strUserActive))
                 { 
                     // Employee code: last two year digits, a literal '1', the last two digits of
                     // the zero-padded id, the stored code, then "10". Example: year 2024, id 7,
@@ -725,7 +725,7 @@ namespace LatheCncScaner
 
                     // Wyswietlanie kodu kreskowego i odczytanych danych z bazy
                     lblShowBarCode.Text = strBarCode;
-                    lblUserName.Text = strUserNameAndSurname + " - " + strUserKod;
+                    lblUserName.Text = strUserLog + " - " + strUserName;
 
                     picShowBarCode.Image = null;
                     picShowBarCode.Tag = null;
@@ -853,12 +853,12 @@ namespace LatheCncScaner
             {
                 String strServiceName = "";
                 String strServiceKod = "";
-                String strServiceBarCode = "";
+                String strServiceDesc = "";
                 String strBarCode = "";
                 String strFilePatch = "";
 
                 // Sprawdz poprawnosc danych
-                if (cGenerate.GetServiceData(lngShowID, ref strServiceKod, ref strServiceName, ref strServiceBarCode))
+                if (cGenerate.GetServiceData(lngShowID, ref strServiceKod, ref strServiceName, ref strServiceDesc))
                 {
                     // Operation code: last two year digits followed by whatever GetBarCodeRate
                     // returns for the stored code with arguments 3 and 0. Unlike the employee code
