@@ -185,7 +185,7 @@ namespace LatheCncScaner
             System.Drawing.Printing.PrintDocument pdPrint = new System.Drawing.Printing.PrintDocument();
             try
             {
-                pdPrint.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(pqr);
+                pdPrint.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(PrintBarCodePage);
                 pdPrint.DocumentName = strFileName;
                 // Print runs the PrintPage handler. Exceptions from either, such as a missing file
                 // or no printer, end up in the catch below and are logged and shown on the main
@@ -207,7 +207,7 @@ namespace LatheCncScaner
         /// at (100, 100) in page units, so the badge is offset from the top-left corner of the
         /// printable page.
         /// </summary>
-        private void pqr(object o, System.Drawing.Printing.PrintPageEventArgs e)
+        private void PrintBarCodePage(object o, System.Drawing.Printing.PrintPageEventArgs e)
         {
             using (System.Drawing.Image myImage = System.Drawing.Image.FromFile(picShowBarCode.Tag.ToString().Replace('\\', System.IO.Path.DirectorySeparatorChar)))
             {
@@ -581,7 +581,7 @@ namespace LatheCncScaner
                     // The Tag is written only after a successful load; the print button relies on
                     // it.
                     oPicShowBarCodeHor.Load(strFilePath.Replace('\\', System.IO.Path.DirectorySeparatorChar));
-                    oPicShowBarCodeHor.Tag = strFilePath.ToString();
+                    oPicShowBarCodeHor.Tag = strFilePath;
                 }
             }
         }
