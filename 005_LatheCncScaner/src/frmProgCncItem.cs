@@ -79,7 +79,7 @@ namespace LatheCncScaner {
             MenuName = "Kartoteka programów";
             clsFormParam clsLoadFormParam = new clsFormParam();
             // Adds this form to the main window's drop-down menu under the key
-            // "mnuMain_ItemProgCnc" with image 5. frmProgCncItem_FormClosed removes the entry by
+            // "mnuMainWin_ItemProgCnc" with image 5. frmProgCncItem_FormClosed removes the entry by
             // the same key, so the two keys must stay equal.
             ToolStripMenuItem oMenuItemMainWindow = clsLoadFormParam.AddDropDownItemsMenu(oMenuStrip, "mnuMainWindow", MenuName, "mnuMainWin_ItemProgCnc", imgList, 5);
             oMenuItemMainWindow.Click += new System.EventHandler(this.mnuMenuItemSub_Click);
@@ -184,7 +184,7 @@ namespace LatheCncScaner {
             if (clsOpenFormParam.CheckOpenFormNameObject(fSerchItem.Name) == true) {
                 fSerchItem.SetObjectItemsForm(txtItemCode);
                 fSerchItem.SetObjectMainForm(ofrmMain, oMenuStrip);
-                fSerchItem.SetFatherFormNum(this.Name.ToString());
+                fSerchItem.SetFatherFormNum(this.Name);
                 clsOpenFormParam.AddMcolObjectForm(fSerchItem, fSerchItem.Name);
                 fSerchItem.ShowDialog();
                 fSerchItem.Dispose();
@@ -220,7 +220,7 @@ namespace LatheCncScaner {
         }
 
         private void lstProgCnc_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e) {
-            mintItemsRowSelect = Convert.ToInt32(e.Item.Index);
+            mintItemsRowSelect = e.Item.Index;
         }
         private void lstProgCnc_MouseClick(object sender, MouseEventArgs e) {
             // A click opens a program only if it lands inside the first column, between 3 px and
