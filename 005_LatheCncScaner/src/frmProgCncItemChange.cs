@@ -92,8 +92,7 @@ namespace LatheCncScaner
         }
         private void lstProgChange_KeyDown(object sender, KeyEventArgs e)
         {
-            // 13 is the Enter key.
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 ShowProgChange();
             }
