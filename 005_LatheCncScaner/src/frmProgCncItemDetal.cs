@@ -173,7 +173,7 @@ namespace LatheCncScaner
         }
         private void SetProgToLathe()
         {
-            List<int> listX = new List<int>();
+            List<int> listWordCodes = new List<int>();
 
             List<string> ListAsci = new List<string>();
             List<string> ListStrChar = new List<string>();
@@ -195,12 +195,12 @@ namespace LatheCncScaner
                         strCNCProgText = txtProgCnc.Text;
                         cErr.SaveSerialLog("Write:\r\n" + strCNCProgText);
                         // The text is split into characters, mapped to word codes and then to
-                        // bytes in that order. The byte array is sized from listX, but
+                        // bytes in that order. The byte array is sized from listWordCodes, but
                         // TranslateByte replaces it.
                         mSerialPort.ListCharForString(strCNCProgText, ref ListStrChar);
-                        mSerialPort.TranslateWordSend(ref ListStrChar, ref listX);
-                        byte[] Txt_Write = new byte[listX.Count]; //define 
-                        Txt_Write = mSerialPort.TranslateByte(ref listX); //translate
+                        mSerialPort.TranslateWordSend(ref ListStrChar, ref listWordCodes);
+                        byte[] Txt_Write = new byte[listWordCodes.Count]; //define 
+                        Txt_Write = mSerialPort.TranslateByte(ref listWordCodes); //translate
                         mSerialPort.SerialPort.Write(Txt_Write, 0, Txt_Write.Length);
                         cErr.SaveBytyLog(Txt_Write, "Send_Write");
                         //Resp  -------
