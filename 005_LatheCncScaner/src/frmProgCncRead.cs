@@ -658,7 +658,7 @@ namespace LatheCncScaner
             {
                 ofrmItemSerch.SetObjectItemsForm(txtItemCode);
                 ofrmItemSerch.SetObjectMainForm(ofrmMain, oMenuStrip);
-                ofrmItemSerch.SetFatherFormNum(this.Name.ToString());
+                ofrmItemSerch.SetFatherFormNum(this.Name);
 
                 //* Dodanie otwartej formy do kolekcji otwraych formularzy
                 cParam.AddMcolObjectForm(ofrmItemSerch, ofrmItemSerch.Name);
@@ -756,7 +756,7 @@ namespace LatheCncScaner
 
         private void btnSave_Click(System.Object sender, System.EventArgs e)
         {
-            string strIsDel = "A";
+            string strOperation = "A";
             int intWzorIdNum = -1;
             int intOut_WzorIdNum = -1;
             string strItemCode = "";
@@ -765,9 +765,9 @@ namespace LatheCncScaner
             string strNote = "";
             string strIsDef = "N";
             string strActive = "N";
-            string strMatCode = "";
+            string strFileDisk = "";
             string strMashType = "CNC";
-            string strOutSql = "";
+            string strErrDesc = "";
 
             // The item code comes from mstrItemCode, which is set only when a search returns a
             // known item name, not from whatever is typed in txtItemCode. Until a search succeeds
@@ -786,11 +786,11 @@ namespace LatheCncScaner
             strProgInp = strProgInp + "\r\n";   // dodanie blankowej lini na końcu - bez dodania entera, nie zostanie przekazane do zapisu
 
             // The lathe number from clsPublicVariables is passed in two positions, and the record
-            // id goes in as -1. On failure strOutSql holds the text shown to the operator, so the
+            // id goes in as -1. On failure strErrDesc holds the text shown to the operator, so the
             // form only resets after a true result.
-            if (cProgCncRead.SaveProgram(strIsDel, strItemCode, intWzorIdNum, clsPublicVariables.gintLatheNum, strProgInp, strDesc, strNote, strIsDef, strActive,
-                                         strMatCode, clsPublicVariables.gintUserSign, strMashType, clsPublicVariables.gintLatheNum,
-                                         ref intOut_WzorIdNum, ref strOutSql))
+            if (cProgCncRead.SaveProgram(strOperation, strItemCode, intWzorIdNum, clsPublicVariables.gintLatheNum, strProgInp, strDesc, strNote, strIsDef, strActive,
+                                         strFileDisk, clsPublicVariables.gintUserSign, strMashType, clsPublicVariables.gintLatheNum,
+                                         ref intOut_WzorIdNum, ref strErrDesc))
             {
                 ClearDataOnForm();
                 frmDataReadProgram.Visible = false;
@@ -801,7 +801,7 @@ namespace LatheCncScaner
             }
             else
             {
-                ShowMessage(strOutSql, true, 3);
+                ShowMessage(strErrDesc, true, 3);
                 cPlayWave.SoundWarning();
             }
         }
@@ -812,10 +812,10 @@ namespace LatheCncScaner
             // neither trigger a resize nor write the size back to the registry.
             if (!mblnLoadForm)
             {
-                int intTmp = Convert.ToInt32(dtcFont.SelectedValue);
-                txtProgCnc.Font = cFormFunc.ChangeFontSize(txtProgCnc.Font, intTmp);
+                int intFontSize = Convert.ToInt32(dtcFont.SelectedValue);
+                txtProgCnc.Font = cFormFunc.ChangeFontSize(txtProgCnc.Font, intFontSize);
 
-                cAppIni.SaveRejestrValue("ProgCNCFontSize", intTmp.ToString());
+                cAppIni.SaveRejestrValue("ProgCNCFontSize", intFontSize.ToString());
             }
         }
         #endregion
