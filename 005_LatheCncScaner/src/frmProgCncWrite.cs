@@ -1188,12 +1188,12 @@ namespace LatheCncScaner
                 // Millisecond 123 gives "0123", cut to "23", so only the last two millisecond
                 // digits are kept.
                 strUniqueFileName = cSQL.Right(Convert.ToString(System.DateTime.Now.Year), 2) +
-                   cSQL.Right(Convert.ToString("0" + System.DateTime.Now.Month), 2) +
-                   cSQL.Right(Convert.ToString("0" + System.DateTime.Now.Day), 2) +
-                   cSQL.Right(Convert.ToString("0" + System.DateTime.Now.Hour), 2) +
-                   cSQL.Right(Convert.ToString("0" + System.DateTime.Now.Minute), 2) +
-                   cSQL.Right(Convert.ToString("0" + System.DateTime.Now.Second), 2) +
-                   cSQL.Right(Convert.ToString("0" + System.DateTime.Now.Millisecond), 2);
+                   cSQL.Right("0" + System.DateTime.Now.Month, 2) +
+                   cSQL.Right("0" + System.DateTime.Now.Day, 2) +
+                   cSQL.Right("0" + System.DateTime.Now.Hour, 2) +
+                   cSQL.Right("0" + System.DateTime.Now.Minute, 2) +
+                   cSQL.Right("0" + System.DateTime.Now.Second, 2) +
+                   cSQL.Right("0" + System.DateTime.Now.Millisecond, 2);
                 blnUseUniqueFileName = true;
 
                 if(PicBoxBarCode.PicBoxMakeBarCodeEan128CWertical(PicBoxBarCode, strBarCode,
@@ -1221,7 +1221,7 @@ namespace LatheCncScaner
                      if (oClsFile.FileExistWithPatch(strFileForDelete))
                      {
                          oPicShowBarCodeHor.Load(strFileForDelete.Replace('\\', System.IO.Path.DirectorySeparatorChar));
-                         oPicShowBarCodeHor.Tag = strFileForDelete.ToString();
+                         oPicShowBarCodeHor.Tag = strFileForDelete;
                      }
                     
                  }
@@ -1519,27 +1519,27 @@ namespace LatheCncScaner
                         mSerialPort.ListCharForString(strBufferWrite,ref lstWord);
                         mSerialPort.TranslateWordSend(ref lstWord,ref lstOutByte);
                        
-                        byte[] buffer = new byte[lstOutByte.Count];
-                        buffer = mSerialPort.TranslateByte(ref lstOutByte);
+                        byte[] bytBufferWrite = new byte[lstOutByte.Count];
+                        bytBufferWrite = mSerialPort.TranslateByte(ref lstOutByte);
 
-                        mSerialPort.SerialPort.Write(buffer, 0, buffer.Length);
-                        cErr.SaveBytyLog(buffer, "Send_Write");
+                        mSerialPort.SerialPort.Write(bytBufferWrite, 0, bytBufferWrite.Length);
+                        cErr.SaveBytyLog(bytBufferWrite, "Send_Write");
 
                         // Blocks the UI thread for one second so the lathe can answer. Only bytes
                         // already buffered after that second are read. A reply that arrives later
                         // is not shown here.
                         System.Threading.Thread.Sleep(1000);
                         Int32 intLength = 0;
-                        byte[] buffer1 = null;
+                        byte[] bytBufferRead = null;
 
                         intLength = mSerialPort.SerialPort.BytesToRead;
-                        buffer1 = new byte[intLength];
+                        bytBufferRead = new byte[intLength];
 
-                        if (intLength > 0) mSerialPort.SerialPort.Read(buffer1, 0, intLength);
-                        cErr.SaveBytyLog(buffer1, "Send_Read");
+                        if (intLength > 0) mSerialPort.SerialPort.Read(bytBufferRead, 0, intLength);
+                        cErr.SaveBytyLog(bytBufferRead, "Send_Read");
 
                         string strBufferRead = "";
-                        mSerialPort.TranslateWordReceve(ref buffer1, ref strBufferRead);
+                        mSerialPort.TranslateWordReceve(ref bytBufferRead, ref strBufferRead);
 
                         txtRet.Visible = false;
                         // The reply box is shown only when the decoded reply is non-empty. An
