@@ -617,7 +617,7 @@ namespace LatheCncScaner
         
         // DRUKUJ PLIK BITMAPY
         // DRUKOWANIE GRAFICZNE bitmapy BMP
-        private void pqr(Object o, PrintPageEventArgs e)
+        private void PrintBarCodePage(Object o, PrintPageEventArgs e)
         {
             // Grafika w czasie rzeczywistym
             using (Image img = Image.FromFile(picShowBarCode.Tag.ToString().Replace('\\', System.IO.Path.DirectorySeparatorChar)))
@@ -634,7 +634,7 @@ namespace LatheCncScaner
             // Prints to the default printer with no dialog; PrintPage is set only once, so each
             // print is a single page.
             PrintDocument p = new PrintDocument();
-            p.PrintPage += new PrintPageEventHandler(pqr);
+            p.PrintPage += new PrintPageEventHandler(PrintBarCodePage);
             p.DocumentName = strFileName;
             p.Print();            
         }

@@ -522,12 +522,12 @@ namespace LatheCncScaner
             clsFile oFile = new clsFile();
             PicBoxBarCode.Left = 10;
             PicBoxBarCode.Top = 100;
-            double dblFontSize = 32;
-            int intMyIntLength = 17;
-            double dblMyDensity = 20;
+            double dblWspSizeHeight = 32;
+            int intWspSizeWidth = 17;
+            double dblHeight = 20;
             int intBarCodeLineWidth = 1;
 
-            short intLinesHeight = 6;
+            short intFontSize = 6;
             //POLE KOJECKTU - DLA TESTU WSKZNE JEST NAJLEPIEJ ODRAZU USTAWIĆ W PicBoxBarCode
             PicBoxBarCode.Height = 125;
             PicBoxBarCode.Width = 75;
@@ -541,10 +541,10 @@ namespace LatheCncScaner
             PicBoxBarCode.PicBoxBackColor(16777215);
             string strFilePath = "";
             string strFilePath2 = "";
-            bool blResult = false;
+            bool blnOrntHorizontal = false;
             //Wygenerowanie kodu horyzontalnego
-            blResult = true;
-            if (PicBoxBarCode.PicBoxMakeBarCodeEan128CWertical(PicBoxBarCode, strBarCode, 10, 5, dblMyDensity, intBarCodeLineWidth, intLinesHeight,ref blnFontBoold, dblFontSize, intMyIntLength, blResult, blnDescOnBarCode))
+            blnOrntHorizontal = true;
+            if (PicBoxBarCode.PicBoxMakeBarCodeEan128CWertical(PicBoxBarCode, strBarCode, 10, 5, dblHeight, intBarCodeLineWidth, intFontSize,ref blnFontBoold, dblWspSizeHeight, intWspSizeWidth, blnOrntHorizontal, blnDescOnBarCode))
             {
                 // The horizontal path is set only when generation succeeds. Otherwise strFilePath
                 // stays empty, and the file check below keeps the picture from loading.

@@ -1155,11 +1155,11 @@ namespace LatheCncScaner
                 PicBoxBarCode.Left = 10;
                 PicBoxBarCode.Top = 100;
 
-                double dblX = 32;
-                int intY = 17;
-                double dblNarrow = 20;
-                int intShowZeros = 1;
-                short intSystem = 6;
+                double dblWspSizeHeight = 32;
+                int intWspSizeWidth = 17;
+                double dblHeight = 20;
+                int intBarCodeLineWidth = 1;
+                short intFontSize = 6;
 
                 PicBoxBarCode.Height = 125;
                 PicBoxBarCode.Width = 75;
@@ -1178,7 +1178,7 @@ namespace LatheCncScaner
 
                 string strFileForDelete = "";
 
-                bool blnUseUniqueFileName = false;
+                bool blnOrntHorizontal = false;
                 string strUniqueFileName;
                 object oPicBamp;
 
@@ -1194,11 +1194,11 @@ namespace LatheCncScaner
                    cSQL.Right("0" + System.DateTime.Now.Minute, 2) +
                    cSQL.Right("0" + System.DateTime.Now.Second, 2) +
                    cSQL.Right("0" + System.DateTime.Now.Millisecond, 2);
-                blnUseUniqueFileName = true;
+                blnOrntHorizontal = true;
 
                 if(PicBoxBarCode.PicBoxMakeBarCodeEan128CWertical(PicBoxBarCode, strBarCode,
-                    10, 5, dblNarrow, intShowZeros, intSystem, ref blnFontBoold, dblX, intY,
-                    blnUseUniqueFileName, blnDescOnBarCode))
+                    10, 5, dblHeight, intBarCodeLineWidth, intFontSize, ref blnFontBoold, dblWspSizeHeight, intWspSizeWidth,
+                    blnOrntHorizontal, blnDescOnBarCode))
                 {
                     // The bitmap path is set only when generation succeeds. The file is loaded
                     // into the target box only if it exists on disk.
