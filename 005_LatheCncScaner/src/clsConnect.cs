@@ -41,6 +41,18 @@ namespace LatheCncScaner
             cErr = new clsError();
         }
 
+        /// <summary>
+        /// Connection string for the given server, database, user and password; each value is
+        /// quoted as the connection-string syntax needs, and null counts as empty.
+        /// </summary>
+        private static string BuildConnectionString(string strServerName, string strDataBase, string strUserID, string strUserPass)
+        {
+            return new SqlConnectionStringBuilder { DataSource = strServerName ?? "",
+                                 InitialCatalog = strDataBase ?? "",
+                                 UserID = strUserID ?? "",
+                                 Password = strUserPass ?? "" }.ConnectionString;
+        }
+
         #region PUBLIC
         /// <summary>
         /// Utworzenie połączenia do bazy danych
@@ -55,10 +67,7 @@ namespace LatheCncScaner
             string strConectionString;
             bool blnRetVal = false;
 
-            strConectionString = new SqlConnectionStringBuilder { DataSource = strServerName ?? "",
-                                 InitialCatalog = strDataBase ?? "",
-                                 UserID = strUserID ?? "",
-                                 Password = strUserPass ?? "" }.ConnectionString;
+            strConectionString = BuildConnectionString(strServerName, strDataBase, strUserID, strUserPass);
             try
             {
                 connection = new SqlConnection();
@@ -93,10 +102,7 @@ namespace LatheCncScaner
             string strConectionString;
             bool blnRetVal = false;
 
-            strConectionString = new SqlConnectionStringBuilder { DataSource = strServerName ?? "",
-                                 InitialCatalog = strDataBase ?? "",
-                                 UserID = strUserID ?? "",
-                                 Password = strUserPass ?? "" }.ConnectionString;
+            strConectionString = BuildConnectionString(strServerName, strDataBase, strUserID, strUserPass);
             try
             {
                 connectionTest = new SqlConnection();
@@ -130,10 +136,7 @@ namespace LatheCncScaner
             string strConectionString;
             bool blnRetVal = false;
 
-            strConectionString = new SqlConnectionStringBuilder { DataSource = strServerName ?? "",
-                                 InitialCatalog = strDataBase ?? "",
-                                 UserID = strUserID ?? "",
-                                 Password = strUserPass ?? "" }.ConnectionString;
+            strConectionString = BuildConnectionString(strServerName, strDataBase, strUserID, strUserPass);
             try
             {
                 connectionTym = new SqlConnection();
