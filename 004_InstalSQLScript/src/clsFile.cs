@@ -378,10 +378,8 @@ namespace InstalSQLScript
                     StreamWriter _StreamWriter = new StreamWriter(MyFileStream, Encoding.Unicode);
                     _StreamWriter.Write(strStringSave);
                     _StreamWriter.Flush();
-                    // Closing the writer also closes the underlying stream, so the next Close has
-                    // nothing left to do.
+                    // Closing the writer also closes the underlying stream.
                     _StreamWriter.Close();
-                    MyFileStream.Close();
                 }
 
             }

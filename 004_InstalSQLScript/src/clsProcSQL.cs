@@ -86,7 +86,6 @@ namespace InstalSQLScript
                     // number, the exception is logged below and the call returns false.
                     intRetVal = Convert.ToInt32(objReader["Status"].ToString());
                 }
-                objReader.Close();
                 // Any nonzero status, negative or positive, counts as failure.
                 if (intRetVal != 0)
                 {

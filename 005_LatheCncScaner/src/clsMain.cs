@@ -180,7 +180,6 @@ namespace LatheCncScaner
                     }
                     blnRetVal = true;
                 }
-                dtrReader.Close();
             }
             catch (SqlException eError)
             {
@@ -214,7 +213,6 @@ namespace LatheCncScaner
                 {
                     strRetVal = Convert.ToString(dtrReader[strParamName]);
                 }
-                dtrReader.Close();
             }
             catch (SqlException eError)
             {
@@ -255,7 +253,6 @@ namespace LatheCncScaner
                     lstServiceBarCode.Add(strRetVal);
                     blnRetVal = true;
                 }
-                dtrReader.Close();
             }
             catch (SqlException eError)
             {
@@ -293,7 +290,6 @@ namespace LatheCncScaner
                         intRetVal = Convert.ToInt32(dtrReader["MinBarCodeLenght"]);
                     }
                 }
-                dtrReader.Close();
             }
             catch (SqlException eError)
             {

@@ -62,8 +62,6 @@ namespace LatheCncScaner
                     strTmp = Convert.ToString(oRead[strParamName]);
 
                 }
-
-                oRead.Close();
             }
             catch (SqlException exc)
             {
@@ -197,8 +195,6 @@ namespace LatheCncScaner
                         bolRet = false;
                     }
                 }
-
-                oRead.Close();
             }
             catch (SqlException exc)
             {
@@ -268,8 +264,6 @@ namespace LatheCncScaner
                         bolRet = false;
                     }
                 }
-
-                oRead.Close();
             }
             catch (SqlException exc)
             {
@@ -335,8 +329,6 @@ namespace LatheCncScaner
                         bolRet = true;
                     }
                 }
-
-                oRead.Close();
             }
             catch (SqlException exc)
             {
@@ -400,8 +392,6 @@ namespace LatheCncScaner
                         bolRet = false;
                     }
                 }
-
-                oRead.Close();
             }
             catch (SqlException exc)
             {
