@@ -14,6 +14,7 @@ namespace Tests
             string strFolder = Path.GetDirectoryName(Application.ExecutablePath);
             new clsPublicVariables().SetParamPatchFileCoonect(strFolder);
             new clsPulicParam().FileParamName = "LatheCncScaner.ini";
+            File.Delete(Path.Combine(strFolder, "LatheCncScaner.ini"));
             using (var form = new frmParam())
             {
                 form.Show();
@@ -25,15 +26,27 @@ namespace Tests
 
                 Ui.Get<TextBox>(form, "txtPassword").Text = Demo.Password;
                 Assert.Equal(new[] { "Połączenie z bazą danych zostało nawiązane !!!" }, Ui.Run(() => Ui.Click(form, "btnTestConn_Click")));
-                string strSap = "Sap" + System.DateTime.Now.Ticks;
-                Ui.Get<TextBox>(form, "txtUserSAP").Text = strSap;
-                Ui.Get<TextBox>(form, "txtPassSAP").Text = strSap + "!";
+                Ui.Get<TextBox>(form, "txtUserSAP").Text = "manager";
+                Ui.Get<TextBox>(form, "txtPassSAP").Text = "Tokarka1";
                 Assert.Single(Ui.Run(() => Ui.Click(form, "btnSave_Click")));
-                using (var shown = new frmParam())
+                string[] ShownSap()
                 {
-                    shown.Show();
-                    Assert.Equal(new[] { strSap, strSap + "!" }, new[] { Ui.Get<TextBox>(shown, "txtUserSAP").Text, Ui.Get<TextBox>(shown, "txtPassSAP").Text });
+                    using (var shown = new frmParam())
+                    {
+                        shown.Show();
+                        return new[] { Ui.Get<TextBox>(shown, "txtUserSAP").Text, Ui.Get<TextBox>(shown, "txtPassSAP").Text };
+                    }
                 }
+                Assert.Equal(new[] { "manager", "Tokarka1" }, ShownSap());
+
+                // A value the encoder never gives back is not saved, and the save returns.
+                string errLog = Path.Combine(strFolder, "ErrLog.ini");
+                long errLogLength = File.Exists(errLog) ? new FileInfo(errLog).Length : 0;
+                Ui.Get<TextBox>(form, "txtPassSAP").Text = "Tokarka87";
+                Assert.Empty(Ui.Run(() => Ui.Click(form, "btnSave_Click")));
+                Assert.Equal(new[] { "manager", "Tokarka1" }, ShownSap());
+                Assert.Contains(":frmParam:btnSave_Click", File.ReadAllText(errLog).Substring((int)errLogLength));
+                Ui.Get<TextBox>(form, "txtPassSAP").Text = "Tokarka1";
 
                 // A file that cannot be written is not reported as saved.
                 Directory.CreateDirectory(Path.Combine(strFolder, "Locked.ini"));

@@ -92,12 +92,20 @@ namespace LatheCncScaner
                 // One "Key:value" line per parameter, each value encoded so that GetParamFromFile
                 // reads it back at the next start.
                 List<string> lstListParam = new List<string>();
-                lstListParam.Add("Server:" + EncodeParam(txtServerName.Text.Trim()));
-                lstListParam.Add("DataBase:" + EncodeParam(txtDataBaseName.Text.Trim()));
-                lstListParam.Add("UserDB:" + EncodeParam(txtUserName.Text.Trim()));
-                lstListParam.Add("PassDB:" + EncodeParam(txtPassword.Text));
-                lstListParam.Add("UserSAP:" + EncodeParam(txtUserSAP.Text.Trim()));
-                lstListParam.Add("PassSAP:" + EncodeParam(txtPassSAP.Text));
+                try
+                {
+                    lstListParam.Add("Server:" + EncodeParam(txtServerName.Text.Trim()));
+                    lstListParam.Add("DataBase:" + EncodeParam(txtDataBaseName.Text.Trim()));
+                    lstListParam.Add("UserDB:" + EncodeParam(txtUserName.Text.Trim()));
+                    lstListParam.Add("PassDB:" + EncodeParam(txtPassword.Text));
+                    lstListParam.Add("UserSAP:" + EncodeParam(txtUserSAP.Text.Trim()));
+                    lstListParam.Add("PassSAP:" + EncodeParam(txtPassSAP.Text));
+                }
+                catch (Exception err)
+                {
+                    cErr.SaveErrLog(err.Message + ":" + FORM_NAME + ":btnSave_Click");
+                    return;
+                }
                 if (cFile.SavaParamApp(cPublicParam.FileParamName, ref lstListParam))
                 {
                     MessageBox.Show(this, "Parametry połączenia zostały zapisane - zostaną użyte po ponownym uruchomieniu aplikacji", "Komunikat", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign);
@@ -131,14 +139,16 @@ namespace LatheCncScaner
 
         /// <summary>
         /// 4.2 Kodowanie wartości: DecryptString does not always give a text that EcryptString
-        /// (the reader of the file) decodes back, so it is encoded again until it does.
+        /// (the reader of the file) decodes back, so it is encoded again until it does, at most ten times.
         /// </summary>
         private string EncodeParam(string strValue)
         {
             string strEncoded;
             string strKey = "";
+            int intTry = 0;
             do
             {
+                if (++intTry > 10) throw new Exception("Nie można zakodować wartości parametru");
                 strEncoded = cCrypt.DecryptString(strValue);
             }
             while (cCrypt.EcryptString(strEncoded, ref strKey) != strValue);
