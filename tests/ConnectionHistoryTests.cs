@@ -41,11 +41,11 @@ namespace Tests
 
                 // A value the encoder never gives back is not saved, and the save returns.
                 string errLog = Path.Combine(strFolder, "ErrLog.ini");
-                long errLogLength = File.Exists(errLog) ? new FileInfo(errLog).Length : 0;
+                int errLogLines = File.Exists(errLog) ? File.ReadAllLines(errLog).Length : 0;
                 Ui.Get<TextBox>(form, "txtPassSAP").Text = "Tokarka87";
                 Assert.Empty(Ui.Run(() => Ui.Click(form, "btnSave_Click")));
                 Assert.Equal(new[] { "manager", "Tokarka1" }, ShownSap());
-                Assert.Contains(":frmParam:btnSave_Click", File.ReadAllText(errLog).Substring((int)errLogLength));
+                Assert.EndsWith(":frmParam:btnSave_Click", File.ReadAllLines(errLog).Skip(errLogLines).Single());
                 Ui.Get<TextBox>(form, "txtPassSAP").Text = "Tokarka1";
 
                 // A file that cannot be written is not reported as saved.
